@@ -1,0 +1,12 @@
+using DataStructures;
+using System;
+
+namespace WeltaVik.Models
+{
+    public class NcMagazineConfigModel
+    {
+        public byte Id;
+        public NC_MAGAZINE_TYPE Type;
+        public int MaxPositions;
+    }
+}

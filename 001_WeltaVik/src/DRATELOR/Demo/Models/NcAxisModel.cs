@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace DRATELOR.Demo.Models
+{
+    [DataContract]
+    class NcAxisModel
+    {
+        [DataMember] public int id;
+        [DataMember] public string name;
+        [DataMember] public double actual;
+        [DataMember] public double programmed;
+        [DataMember] public double machinePosition;
+        [DataMember] public double distanceToGo;
+        [DataMember] public int processId;
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriveNia
+{
+    public class errorResponse
+    {
+        #region Public Fields
+
+        public string error = "";
+
+        #endregion Public Fields
+    }
+}

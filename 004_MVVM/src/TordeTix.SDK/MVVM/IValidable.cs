@@ -1,0 +1,7 @@
+namespace TordeTix.SDK.MVVM
+{
+    interface IValidable
+    { 
+        object Item { get; }
+    }
+}

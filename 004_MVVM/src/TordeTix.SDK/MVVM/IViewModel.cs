@@ -1,0 +1,7 @@
+namespace TordeTix.SDK.MVVM
+{
+    public interface IViewModel
+    {
+        void Initialize();
+    }
+}
