@@ -31,7 +31,7 @@ namespace TordeTix.SDK.MVVM.Commands
             RaiseExecuteChanged();
         }
 
-        public ChangeState(string to)
+        public ChangeState(string to) : this()
         {
             To = to;
         }

@@ -14,7 +14,7 @@ namespace TordeTix.SDK.MVVM.Converters
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) {
-            return Enum.ToObject(EnumType, value);
+            return Enum.Parse(EnumType, (string)value);
         }
 
         public override object ProvideValue(IServiceProvider serviceProvider)

@@ -1,0 +1,8 @@
+using System.Windows.Controls;
+
+namespace TordeTix.SDK.UIComposition
+{
+    public class BreadCrunbUC : UserControl
+    {
+    }
+}
