@@ -1,5 +1,3 @@
-using WeltaVik.Connections;
-using WeltaVik.Helpers;
 using WeltaVik.Models;
 using WeltaVik.Utils;
 using Siemens.Sinumerik.Operate.Services;

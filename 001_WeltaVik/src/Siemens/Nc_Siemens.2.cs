@@ -6,7 +6,6 @@ using System.Linq;
 using System.Resources;
 using System.Text;
 using System.Collections;
-using WeltaVik.Models.IndexModels;
 using Siemens.Sinumerik.Operate.Services;
 
 namespace WeltaVik.Siemens

@@ -12,12 +12,8 @@ using System.Xml.Serialization;
 using System.Net.Sockets;
 using S7.Net;
 using System.ComponentModel.Design;
-using static WeltaVik.CncComunication;
-using TwinCAT.Ads;
-using TwinCAT.TypeSystem;
 using System.Windows.Forms;
 using WeltaVik.Siemens;
-using TaldarenUniOutServer;
 using System.Net.NetworkInformation;
 using System.Net;
 using AsyncPasteCocosConsoleApp;
@@ -25,7 +21,6 @@ using AsyncSocketServer;
 using System.Security.Principal;
 using System.Runtime.InteropServices;
 using CNCt;
-using Web.UtilityMethods.Models.Enums;
 
 namespace WeltaVik.Osai
 {

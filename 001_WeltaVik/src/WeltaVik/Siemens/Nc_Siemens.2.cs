@@ -1,4 +1,3 @@
-using WeltaVik.Facade;
 using WeltaVik.Models;
 using static WeltaVik.Models.DataStructures;
 using WeltaVik.Utils;

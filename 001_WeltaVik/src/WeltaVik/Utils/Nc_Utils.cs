@@ -5,7 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
-using WeltaVik.Models.DataStructures;
+using static WeltaVik.Models.DataStructures;
 
 namespace WeltaVik.Utils
 {

@@ -1,4 +1,4 @@
-using WeltaVik.Models.DataStructures;
+using static WeltaVik.Models.DataStructures;
 
 namespace WeltaVik.Demo
 {

@@ -1,4 +1,3 @@
-using WeltaVik.Services.ErrorsManager;
 using System;
 
 namespace WeltaVik.Models

@@ -1,5 +1,5 @@
 using WeltaVik.Models;
-using WeltaVik.Models.DataStructures;
+using static WeltaVik.Models.DataStructures;
 using Siemens.Sinumerik.Operate.Services;
 using System;
 using System.IO;

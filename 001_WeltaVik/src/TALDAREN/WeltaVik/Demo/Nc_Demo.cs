@@ -12,6 +12,7 @@ using static WeltaVik.Models.DataStructures;
 using Nc_Demo_Application.Server.Service;
 using WeltaVik.Demo.Models;
 using System.ServiceModel.Channels;
+using DemoEdgesConfiguration = WeltaVik.Siemens.SiemensEdgesConfiguration;
 
 namespace WeltaVik.Demo
 {
@@ -23,6 +24,8 @@ namespace WeltaVik.Demo
 
         private const string PART_PROGRAM_FOLDER = "C:/TALDAREN/Active/DEMO/part_program/";
         private const string JOB_PROGRAM_FOLDER = "C:/TALDAREN/Active/DEMO/part_program/\\job\\";
+        private const bool READ = R;
+        private const bool WRITE = W;
 
         DemoEdgesConfiguration DemoEdgesConfiguration = new DemoEdgesConfiguration();
 
@@ -618,6 +621,39 @@ namespace WeltaVik.Demo
             return NO_ERROR;
         }
 
+        /// <summary>This function asks the PLC to reset a machine counter</summary>
+        /// <param name="counter">counter identifier (16 max)</param>
+        /// <returns>TaldarenError</returns>
+        public override TaldarenError PLC_WResetMachineCounters(uint counter)
+        {
+            if (counter > 16)
+                return INCORRECT_PARAMETERS_ERROR;
+
+            bool valRead = false;
+            bool valWrite = true;
+            int bytePosAck = MEMORY_ADDRESS.COUNTERS_ACK.Address + ((int)(counter - 1) / 8);
+            int bytePosStrobe = MEMORY_ADDRESS.COUNTERS_STROBE.Address + ((int)(counter - 1) / 8);
+            int bitPos = ((int)(counter - 1)) % 8;
+
+            TaldarenError err;
+
+            //Read bool ack value
+            err = MEM_RWBoolean(READ, 0, MEMORY_ADDRESS.COUNTERS_ACK.MemType, bytePosAck, bitPos, ref valRead);
+            if (err.IsError())
+                return err;
+
+            if (valRead)
+                return NO_ERROR;
+
+            //Write strobe value
+            err = MEM_RWBoolean(WRITE, 0, MEMORY_ADDRESS.COUNTERS_STROBE.MemType, bytePosStrobe, bitPos, ref valWrite);
+            if (err.IsError())
+                return err;
+
+            //Wait for the reset of the strobe
+            return ResetStrobe(bitPos, bytePosStrobe, bytePosAck, MEMORY_ADDRESS.COUNTERS_STROBE.MemType);
+        }
+
         /// <summary>This function reads the NC soft-keys statuses</summary>
         /// <param name="ncSoftKeys">List of soft-keys</param>
         /// <returns>TaldarenError</returns>
@@ -766,7 +802,7 @@ namespace WeltaVik.Demo
                     OverrideEditable = (listBytes[startByte + 10] & 0x04) != 0,
                     AbrasiveIsActive = (listBytes[startByte + 10] & 0x08) != 0,
                     Configured = (listBytes[startByte + 10] & 0x08) != 0,
-                    Rotation = (listBytes[startByte + 10] & 0x10) == 0 ? ROTATION.CLOCKWISE : ROTATION.COUNTERCLOCKWISE,
+                    Rotation = (listBytes[startByte + 10] & 0x10) == 0 ? ROTATION.CLOCKWHISE : ROTATION.COUNTERCLOCKWHISE,
                     WorkedTime = listTimes[i]
                 });
             }
@@ -882,7 +918,7 @@ namespace WeltaVik.Demo
                         IsNeeded = true,
                         Buttons = new Dictionary<byte, string>() { { 1, "bottoneDiTest3" }, { 2, "bottoneDiTest2" }, { 3, "bottoneDiTest3" } },
                         Message = "Messaggio di test",
-                        Type = bitResult[6] == false ? M155_TYPE.M155_SELECTION : M155_TYPE.M155_MESSAGE
+                        Type = bitResult[6] == false ? M155_TYPE.MULTIPLE_BUTTONS : M155_TYPE.SHOW_VAL
                     });
                 }
             }

@@ -1,4 +1,4 @@
-using WeltaVik.Models.DataStructures;
+using static WeltaVik.Models.DataStructures;
 
 using MEMORY_TYPE = WeltaVik.Nc.MEMORY_TYPE;
 

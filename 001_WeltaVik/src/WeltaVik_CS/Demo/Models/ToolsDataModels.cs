@@ -93,4 +93,10 @@ namespace WeltaVik.Demo.Models
         public bool FamilyOption;
         public bool MagPositionOption;
     }
+
+    /// <summary>NC whose tool manager the demo server emulates (DemoToolManagerConfig.SelectedNc)</summary>
+    public static class SELECTED_NC
+    {
+        public const int SIEMENS = 1;
+    }
 }

@@ -1,4 +1,4 @@
-using DataStructures;
+using static WeltaVik.Models.DataStructures;
 using System;
 
 namespace WeltaVik.Models

@@ -1,5 +1,4 @@
-using DataStructures;
-using S7.Net;
+using static WeltaVik.Models.DataStructures;
 using System;
 
 namespace WeltaVik.Models

@@ -1,5 +1,5 @@
 using WeltaVik.Models;
-using WeltaVik.Models.DataStructures;
+using static WeltaVik.Models.DataStructures;
 using WeltaVik.OPENControl;
 using WeltaVik.Utils;
 using System;

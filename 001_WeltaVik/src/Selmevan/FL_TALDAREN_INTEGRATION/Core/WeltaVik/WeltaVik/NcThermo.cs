@@ -6,7 +6,7 @@ using System.IO;
 using System.Reflection;
 using WeltaVik.Models;
 using static WeltaVik.Models.DataStructures;
-using HmiThermo = WeltaVik.Models.DataStructures.Nc;
+using HmiThermo = WeltaVik.Nc;
 
 namespace WeltaVik
 {
