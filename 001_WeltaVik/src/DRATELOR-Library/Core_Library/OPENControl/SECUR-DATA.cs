@@ -1,0 +1,9 @@
+namespace WeltaVik.OPENControl {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SECUR-DATA", Namespace="urn:OPENcontrol")]
+    public partial class SECURDATA {
+    }
+}

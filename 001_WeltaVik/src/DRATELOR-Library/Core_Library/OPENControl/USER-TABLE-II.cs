@@ -1,0 +1,12 @@
+namespace WeltaVik.OPENControl {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="USER-TABLE-II", Namespace="urn:OPENcontrol")]
+    public partial class USERTABLEII {
+        
+        [System.Runtime.Serialization.DataMemberAttribute(IsRequired=true)]
+        public doublearray UserVal;
+    }
+}
