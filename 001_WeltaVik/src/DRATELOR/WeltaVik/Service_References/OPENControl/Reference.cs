@@ -10,8 +10,6 @@
 namespace WeltaVik.OPENControl {
     
     
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class OPENcontrolPortTypeClient : System.ServiceModel.ClientBase<OPENcontrolPortType>, OPENcontrolPortType {
 
         public System.Threading.Tasks.Task<SaveSingleTableResponse> SaveSingleTableAsync(SaveSingleTableRequest request) {
