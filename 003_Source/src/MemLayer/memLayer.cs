@@ -679,7 +679,7 @@ namespace PriveNia
                 {
                     var server = connRedis.GetServer(endpoint);
 
-                    foreach (RedisKey key in server.Keys(0, keyPattern, 10, 0, 0, CommandFlags.None))
+                    foreach (RedisKey key in server.Keys(currDB.Database, keyPattern, 10, 0, 0, CommandFlags.None))
                     {
                         currDB.KeyDelete(key);
                     }
@@ -761,7 +761,7 @@ namespace PriveNia
                 {
                     var server = connRedis.GetServer(endpoint);
 
-                    foreach (RedisKey key in server.Keys(0, keyPattern, 10, 0, 0, CommandFlags.None))
+                    foreach (RedisKey key in server.Keys(currDB.Database, keyPattern, 10, 0, 0, CommandFlags.None))
                     {
                         totCount++;
                     }
@@ -785,7 +785,7 @@ namespace PriveNia
                     foreach (var endpoint in connRedis.GetEndPoints())
                     {
                         var server = connRedis.GetServer(endpoint);
-                        totKeys += server.DatabaseSize(0);
+                        totKeys += server.DatabaseSize(currDB.Database);
                     }
                 }
                 catch
@@ -810,7 +810,7 @@ namespace PriveNia
                 {
                     var server = connRedis.GetServer(endpoint);
 
-                    foreach (RedisKey key in server.Keys(0, keyPattern, 10, 0, 0, CommandFlags.None))
+                    foreach (RedisKey key in server.Keys(currDB.Database, keyPattern, 10, 0, 0, CommandFlags.None))
                     {
                         tzRetCounter[i] = key;
                         i++;

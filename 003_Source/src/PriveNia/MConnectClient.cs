@@ -1250,6 +1250,7 @@ namespace PriveNia
 
                 Task<Result> tmp = Task.Run(() => GetClientStatusAsync());
                 tmp.Wait(); _currStatus = tmp.Result;
+                _currStatus.Error = null; _currStatus.Payload = null;
 
                 bool goLogin = false;
                 UserPayload answ = new UserPayload();

@@ -19,6 +19,9 @@ namespace PriveNia
             Timeout = TimeSpan.FromMinutes(10)
         };
 
+        // URL del server FTP per ftpUploadAsync
+        public static string ftpUrl = "ftp://files.example/httpdocs/uploads/";
+
         #endregion Public Properties
 
         #region Public Methods
@@ -218,7 +221,7 @@ namespace PriveNia
 
         public static async Task<string> ftpUploadAsync(string machineId, string fileName, string localFileName)
         {
-            string remoteFtpPath = "ftp://files.example/httpdocs/uploads/";
+            string remoteFtpPath = ftpUrl;
             Log.Instance.Info($"[ftpUploadAsync]: Calling FTP: {remoteFtpPath} | Remote Path {machineId} | local file name: {localFileName}");
             GatewayPayload rispo = new GatewayPayload() { success = false };
             string answ = "";
@@ -227,7 +230,7 @@ namespace PriveNia
                 // provo a spostarmi sempre in async...
                 await Task.Run(() =>
                 {
-                    var client = new ftp("ftp://files.example/httpdocs/uploads/", "<FTP_USER>", "<FTP_PASSWORD>");
+                    var client = new ftp(remoteFtpPath, "<FTP_USER>", "<FTP_PASSWORD>");
 
                     // creo le sottodir...
                     DateTime now = DateTime.Now;
