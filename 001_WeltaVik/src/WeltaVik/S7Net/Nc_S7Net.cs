@@ -9,12 +9,13 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading;
 using static WeltaVik.Models.DataStructures;
-using WeltaVik.Models.ThermoModels;
+using static WeltaVik.Models.ThermoModels;
 using WeltaVik.Models;
 using WeltaVik.Utils;
 using System.Text;
 using System.Globalization;
-using WeltaVik.Models.ThermoModels.Thermo3k;
+using static WeltaVik.Models.ThermoModels.Thermo3k;
+using MEMORY_TYPE = WeltaVik.Nc.MEMORY_TYPE;
 
 namespace WeltaVik.S7Net
 {

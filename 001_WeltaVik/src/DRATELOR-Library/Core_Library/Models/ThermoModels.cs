@@ -403,5 +403,17 @@ namespace WeltaVik.Models
                 return base.GetHashCode();
             }
         }
+        public class Thermo3k
+        {
+            /// <summary>
+            /// Working modes of the Thermo3k thermoforming machine, selected through NcThermo.PLC_WModeSel
+            /// </summary>
+            public enum Thermo3k_Mode
+            {
+                AUTO,
+                MAN_LOAD,
+                MAN_STANDARD
+            }
+        }
     }
 }
