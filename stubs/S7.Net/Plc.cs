@@ -1,7 +1,7 @@
 // Stand-in for S7.Net.Plc of the S7netplus library and for the Siemens S7 PLC it talks to (not available here).
 // Only the members that WeltaVik.S7Net.Nc_S7Net calls. The PLC is kept in memory: its data blocks, per IP address,
-// so that what one Plc writes another Plc on the same address reads. A data block grows to the last byte written;
-// reading a data block never written, or past its end, fails as on a PLC that has no such address.
+// so that what one Plc writes another Plc on the same address reads. A data block comes into being, zeroed (64 KB), with
+// its first write; reading one that does not exist, or past the end of one, fails as on a PLC that has no such address.
 using System;
 using System.Collections.Generic;
 
@@ -25,6 +25,8 @@ namespace S7.Net
 
     public class Plc
     {
+        private const int DataBlockSize = 65536;
+
         private static readonly Dictionary<string, Dictionary<int, byte[]>> DataBlocks = new Dictionary<string, Dictionary<int, byte[]>>();
         private static readonly HashSet<string> Unreachable = new HashSet<string>();
 
@@ -74,17 +76,17 @@ namespace S7.Net
         public void WriteBytes(DataType dataType, int db, int startByteAdr, byte[] value)
         {
             CheckOpen();
-            if (startByteAdr < 0)
-                throw new InvalidOperationException(string.Format("Address out of range: DB{0}.DBB{1}", db, startByteAdr));
+            if (startByteAdr < 0 || startByteAdr + value.Length > DataBlockSize)
+                throw new InvalidOperationException(string.Format("Address out of range: DB{0}.DBB{1} [{2}]", db, startByteAdr, value.Length));
             lock (DataBlocks)
             {
                 byte[] block;
                 if (!Blocks().TryGetValue(db, out block))
-                    block = new byte[0];
-                if (startByteAdr + value.Length > block.Length)
-                    Array.Resize(ref block, startByteAdr + value.Length);
+                {
+                    block = new byte[DataBlockSize];
+                    Blocks()[db] = block;
+                }
                 Array.Copy(value, 0, block, startByteAdr, value.Length);
-                Blocks()[db] = block;
             }
         }
 

@@ -700,7 +700,7 @@ namespace WeltaVik.S7Net
         {
             uint i;
             List<uint> counterList = new List<uint>();
-            TaldarenError cerror = MEM_RWDWordList(false, 0, MEMORY_ADDRESS.COUNTERS_DATA.MemType, MEMORY_ADDRESS.COUNTERS_DATA.Address, MEMORY_ADDRESS.COUNTERS_DATA.SubAddress, MEMORY_ADDRESS.COUNTERS_DATA.Size / 4, ref counterList);
+            TaldarenError cerror = MEM_RWDWordList(false, 0, MEMORY_ADDRESS.COUNTERS_DATA.MemType, MEMORY_ADDRESS.COUNTERS_DATA.Address, MEMORY_ADDRESS.COUNTERS_DATA.SubAddress, MEMORY_ADDRESS.COUNTERS_DATA.Size, ref counterList);
             if (cerror.IsError()) return cerror;
             i = 0x00;
             counters = counterList.Select(x => new CounterModel { Id = i++, Value = x }).ToList();
