@@ -373,6 +373,7 @@ namespace Tests
 
             Dictionary<int, ModuleBlock> modules = new Dictionary<int, ModuleBlock>();
             Ok(nc.PLC_RModulesBlockList(false, ref modules));
+            Assert.Equal(new[] { 1, 2 }, modules.Keys.OrderBy(k => k));    // the other slots hold no id
             ModuleBlock m1 = modules[1], m2 = modules[2];
             Assert.Equal(new[] { 1000, 100, 900, 90, 2000, 200, 1800, 180 },
                 new[] { m1.EstimatedDuration, m1.EstimatedDelay, m1.ActualDuration, m1.ActualDelay, m2.EstimatedDuration, m2.EstimatedDelay, m2.ActualDuration, m2.ActualDelay });
