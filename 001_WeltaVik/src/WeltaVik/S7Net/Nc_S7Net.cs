@@ -9,12 +9,13 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Threading;
 using static WeltaVik.Models.DataStructures;
-using WeltaVik.Models.ThermoModels;
+using static WeltaVik.Models.ThermoModels;
 using WeltaVik.Models;
 using WeltaVik.Utils;
 using System.Text;
 using System.Globalization;
-using WeltaVik.Models.ThermoModels.Thermo3k;
+using static WeltaVik.Models.ThermoModels.Thermo3k;
+using MEMORY_TYPE = WeltaVik.Nc.MEMORY_TYPE;
 
 namespace WeltaVik.S7Net
 {
@@ -699,7 +700,7 @@ namespace WeltaVik.S7Net
         {
             uint i;
             List<uint> counterList = new List<uint>();
-            TaldarenError cerror = MEM_RWDWordList(false, 0, MEMORY_ADDRESS.COUNTERS_DATA.MemType, MEMORY_ADDRESS.COUNTERS_DATA.Address, MEMORY_ADDRESS.COUNTERS_DATA.SubAddress, MEMORY_ADDRESS.COUNTERS_DATA.Size / 4, ref counterList);
+            TaldarenError cerror = MEM_RWDWordList(false, 0, MEMORY_ADDRESS.COUNTERS_DATA.MemType, MEMORY_ADDRESS.COUNTERS_DATA.Address, MEMORY_ADDRESS.COUNTERS_DATA.SubAddress, MEMORY_ADDRESS.COUNTERS_DATA.Size, ref counterList);
             if (cerror.IsError()) return cerror;
             i = 0x00;
             counters = counterList.Select(x => new CounterModel { Id = i++, Value = x }).ToList();
