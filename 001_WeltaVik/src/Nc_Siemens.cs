@@ -215,6 +215,83 @@ public partial class Nc_Siemens : Nc
 	}
 
 	/// <summary>
+	/// This method fills the tool table, the families, the multitools, the magazines, their positions and the mounted tools
+	/// from a list that contains all the strings of the TOA file.
+	/// </summary>
+	/// <param name="toolsStrings">Array of strings of the TOA file</param>
+	private void PopulateToolsTableFromFileStrings(string[] toolsStrings)
+	{
+		ToolTableData.Clear();
+		FamiliesData.Clear();
+		MultitoolsData.Clear();
+		MagazineConfig.Clear();
+		MagazinePositionsData.Clear();
+		MagazineMountedTools.Clear();
+
+		for (int i = 0; i < toolsStrings.Count(); i++)
+		{
+			string actualString = toolsStrings[i];
+			GetIdsFromSiemensToolString(actualString, out int firstId, out int secondId);
+			string value = actualString.Split('=').LastOrDefault();
+			SiemensMagazineConfigModel magazine = MagazineConfig.FirstOrDefault(x => x.Id == firstId);
+			PositionModel position = MagazinePositionsData.FirstOrDefault(x => x.MagazineId == firstId && x.PositionId == secondId);
+			switch (Nc_Utils.GetStringUntilOrEmpty(actualString, "["))
+			{
+				case "$TC_TP1":
+					ToolTableData.Add(CreateToolFromId(firstId, toolsStrings));
+					break;
+				case "$TC_MTP8":
+					MultitoolsData.Add(CreateMultitoolFromId(firstId, toolsStrings));
+					break;
+				case "$TC_MAP1":
+					MagazineConfig.Add(new SiemensMagazineConfigModel() { Id = (short)firstId, Type = (SIEMENS_MAGAZINE_TYPE)Convert.ToInt32(value) });
+					break;
+				case "$TC_MAP2":
+					if (magazine != null) magazine.Name = value.Replace("\"", "");
+					break;
+				case "$TC_MAP7":
+					if (magazine != null) magazine.MaxPositions = Convert.ToInt32(value);
+					break;
+				case "$TC_MPP1":
+					MagazinePositionsData.Add(new PositionModel() { MagazineId = firstId, PositionId = secondId, PhysicalType = (POSITION_TYPE)Convert.ToInt32(value) });
+					break;
+				case "$TC_MPP2":
+					if (position != null) position.Type = Convert.ToInt32(value);
+					break;
+				case "$TC_MPP4":
+					if (position != null) position.Disabled = Nc_Utils.GetBitValue(Convert.ToInt32(value), 0);
+					break;
+				default:
+					break;
+			}
+		}
+
+		/*Tools in the magazine positions and loading points of the magazines, once tools and magazines are read*/
+		for (int i = 0; i < toolsStrings.Count(); i++)
+		{
+			string actualString = toolsStrings[i];
+			GetIdsFromSiemensToolString(actualString, out int firstId, out int secondId);
+			string value = actualString.Split('=').LastOrDefault();
+			switch (Nc_Utils.GetStringUntilOrEmpty(actualString, "["))
+			{
+				case "$TC_MPP6":
+					if (Convert.ToInt32(value) != 0) MoveToolInMagazineList(Convert.ToInt32(value), firstId, secondId);
+					break;
+				case "$TC_MLSR":
+					SiemensMagazineConfigModel magazine = MagazineConfig.FirstOrDefault(x => x.Id == secondId);
+					if (magazine != null)
+					{
+						magazine.LoadingIsActive = true;
+						magazine.LoadPosition = firstId;
+					}
+					break;
+				default:
+					break;
+			}
+		}
+	}
+
+	/// <summary>
 	/// This method setups the edge data for the specified tool id and edge id
 	/// </summary>
 	/// <param name="toolsString">Array of strings that contains all the tools informations</param>

@@ -71,18 +71,6 @@ namespace WeltaVik.Siemens
         private bool EnableAxes;
         private bool EnableAlarms;
         private bool EnableTools;
-        private static AlarmSvc SiemensAlmSvc;
-        private static Alarm[] SiemensAlarms;
-        private static ToolMngmntSvc SiemensToolSvc;
-        private static DataSvc MagazinePositionSvc;
-        private static DataSvc MagazineActionsSvc;
-        private static List<PositionModel> MagazinePositionsData;
-        private static List<AxisModel> AxesData;
-        private static ushort SelectedProcess;
-        private static Dictionary<string, double> MachineAxesPosition;
-        private static Dictionary<string, double> ToGoAxesPosition;
-        private static Dictionary<string, double> InterpAxesPosition;
-        private static Dictionary<string, double> ProgrammedAxisPosition;
         private Guid ToolMngmtListGuid = Guid.Empty;
 
         public Nc_Siemens(ushort ConnectionTimeOut)

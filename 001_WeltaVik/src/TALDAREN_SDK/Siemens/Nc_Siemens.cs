@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using static S7.Net.Plc;
 
 namespace WeltaVik.Siemens
 {

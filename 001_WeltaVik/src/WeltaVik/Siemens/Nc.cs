@@ -1,4 +1,3 @@
-using S7.Net;
 using Siemens.Sinumerik.Operate.Services;
 using System;
 using System.Collections.Generic;

@@ -312,7 +312,7 @@ namespace WeltaVik.Siemens
                     IsSelected = (headData[10+offset] & 2) != 0,
                     OverrideEditable = (headData[10+offset] & 4) != 0,
                     Configured = (headData[10+offset] & 8) != 0,
-                    Rotation = (headData[10+offset] & 16) == 0 ? ROTATION.Left : ROTATION.Right,
+                    Rotation = (headData[10+offset] & 16) == 0 ? ROTATION.COUNTERCLOCKWHISE : ROTATION.CLOCKWHISE,
                     WorkedTime = headWorkedTimeArray[i],
                     Tool = new ToolInSpindleModel() {
                         ChildId = toolTable == null ? (ushort)0 : toolTable.ChildId,
@@ -520,7 +520,7 @@ namespace WeltaVik.Siemens
                     {
                         Dictionary<byte, string> Result = paramters.Skip(1).ToDictionary(x => tmpKey++, x => x);
 
-                        value.Add(new M155InputIsNeededModel() { Process = channelRead, IsNeeded = item, Message = paramters[0] ?? "", Type = paramters.Count() > 1 ? M155_TYPE.SHOW_MULTIPLE : M155_TYPE.REAL, Buttons = Result });
+                        value.Add(new M155InputIsNeededModel() { Process = channelRead, IsNeeded = item, Message = paramters[0] ?? "", Type = paramters.Count() > 1 ? M155_TYPE.MULTIPLE_BUTTONS : M155_TYPE.REAL, Buttons = Result });
                     }
                 }
 

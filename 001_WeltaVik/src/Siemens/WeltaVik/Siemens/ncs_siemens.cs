@@ -146,14 +146,14 @@ namespace WeltaVik.Siemens
 
         public override TaldarenError TOOLS_RAdatpivePathStep(ref byte step)
         {
-            TaldarenError err = MEM_RWByte(createResponse: false, index: 0, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.MemType, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.Address, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.SubAddress, 0, ref step);
+            TaldarenError err = MEM_RWByte(bWrite: false, Process: 0, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.MemType, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.Address, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.SubAddress, 0, ref step);
             if (err.IsError()) return err;
             return DataStructures.NO_ERROR;
         }
 
         public override TaldarenError TOOLS_WAdatpivePathStep(byte step)
         {
-            TaldarenError err = MEM_RWByte(createResponse: true, index: 0, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.MemType, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.Address, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.SubAddress, 0, ref step);
+            TaldarenError err = MEM_RWByte(bWrite: true, Process: 0, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.MemType, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.Address, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.SubAddress, 0, ref step);
             if (err.IsError()) return err;
 
             return DataStructures.NO_ERROR;
@@ -616,7 +616,7 @@ namespace WeltaVik.Siemens
                 NC_Connect();
 
             List<UInt16> words = new List<ushort>();
-            err = MEM_RWWordList(createResponse: false, index: 0, MEMORY_ADDRESS.MAGAZINE_ACTION.MemType, MEMORY_ADDRESS.MAGAZINE_ACTION.Address, MEMORY_ADDRESS.MAGAZINE_ACTION.SubAddress + 2, 6, ref words);
+            err = MEM_RWWordList(bWrite: false, Process: 0, MEMORY_ADDRESS.MAGAZINE_ACTION.MemType, MEMORY_ADDRESS.MAGAZINE_ACTION.Address, MEMORY_ADDRESS.MAGAZINE_ACTION.SubAddress + 2, 6, ref words);
             if (err.IsError())
             {
                 MagazineAction = new MagazineActionModel()
