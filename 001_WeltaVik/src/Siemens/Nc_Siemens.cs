@@ -244,10 +244,17 @@ namespace WeltaVik.Siemens
             if(MagazinePositionSvc != null)
             {
                 MagazinePositionSvc.UnSubscribe(MagazinePositionEnabled_OnChange);
+                MagazinePositionSvc = null;
             }
             if(MagazineActionsSvc != null)
             {
                 MagazineActionsSvc.UnSubscribe(MagazineAction_OnChange);
+                MagazineActionsSvc = null;
+            }
+            if (SelectedProcessSvc != null)
+            {
+                SelectedProcessSvc.UnSubscribe(ManageSelectedProcess);
+                SelectedProcessSvc = null;
             }
             if (EnableAxes)
             {
@@ -586,7 +593,7 @@ namespace WeltaVik.Siemens
             {
                 FileSvc fileSvc = new FileSvc();
 
-                fileSvc.ReadMdaBuffer(1);
+                fileSvc.ReadMdaBuffer(processId);
 
                 fileSvc.WriteMdaBuffer(processId, mdiString);
             }

@@ -385,7 +385,7 @@ namespace WeltaVik.Siemens
                 var fileSvc = new FileSvc();
                 var origNode = new Node(partProgramPath);
                 var newNode = new Node(newPartProgramPath);
-                fileSvc.Copy(origNode, newNode, failIfExist);
+                fileSvc.Copy(origNode, newNode, !failIfExist);
             }
             catch (Exception e)
             {

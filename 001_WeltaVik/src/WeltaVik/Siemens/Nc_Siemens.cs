@@ -413,6 +413,7 @@ namespace WeltaVik.Siemens
                 }
 
                 returnError = MEM_RWDWord(true, 0, MEMORY_ADDRESS.MACHINE_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_WORKED_TIME.Address, MEMORY_ADDRESS.MACHINE_WORKED_TIME.SubAddress, ref time);
+                break;
 
             }
             return DataStructures.NO_ERROR;
@@ -450,7 +451,7 @@ namespace WeltaVik.Siemens
         {
             bool isResettable = false;
 
-            TaldarenError returnError = MEM_RWBoolean(false, 0, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.MemType, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.Address, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.SubAddress, (int)counter - 1, ref isResettable);
+            TaldarenError returnError = MEM_RWBoolean(false, 0, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.MemType, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.Address, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.SubAddress + ((int)counter - 1) / 8, ((int)counter - 1) % 8, ref isResettable);
             if (returnError.IsError())
                 return returnError;
 

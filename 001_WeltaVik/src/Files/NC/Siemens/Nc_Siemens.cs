@@ -189,14 +189,7 @@ namespace WeltaVik.Siemens
         {
             try
             {
-                axes = new Dictionary<string, double>();
-                lock (InterpAxesPosition)
-                {
-                    foreach (KeyValuePair<string, double> pos in InterpAxesPosition.ToList())
-                    {
-                        axes.Add(pos.Key, pos.Value);
-                    }
-                }
+                axes = AXES_RAxesPos(channel, "MachineAxis/vaLagError");
             }
             catch (Exception e)
             {
