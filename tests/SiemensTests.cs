@@ -470,6 +470,8 @@ namespace Tests
             Assert.Equal(NO_ERROR, nc.FILES_UploadPartProgram("", "JOB.MPF", ref uploaded));
             Assert.Equal(NO_ERROR, nc.FILES_WSetActiveProgram(1, uploaded, ref active));
             Assert.Equal("/JOB.MPF", active.Path);
+            Assert.Equal(NO_ERROR, nc.FILES_WUploadCustomMainProgramAndActivate(2, "; LOADER\nM30", ref active));
+            Assert.Equal(new[] { "M30" }, active.IsoLines);
             Assert.Equal(NO_ERROR, nc.FILES_WDeactivateProgram(2));
             Assert.Equal(NO_ERROR, nc.FILES_RActiveProgramData(2, ref none));
             Assert.Equal("", none.Path);
@@ -578,6 +580,28 @@ namespace Tests
 
             Assert.Equal(new[] { false, true, false, false }, positions.Select(x => x.Disabled));
             Assert.Contains("$TC_MPP4[1,2]=1", File.ReadAllLines(ToolFile));
+        }
+
+        [Fact]
+        public void Tdi_SendsToolsToTheTabletThroughThePlc()
+        {
+            List<SiemensToolModel> tools = null;
+            byte step = 0;
+            Func<int> actions = PlcAcknowledges("DB258.DBX4015.0", "DB258.DBX4014.0");
+            Assert.Equal(NO_ERROR, nc.TOOLS_RToolsData(ref tools));
+
+            Assert.Equal(NO_ERROR, nc.TOOLS_WEmptyBallufTablet(tools[0]));
+            Assert.Equal("MILL_D10", new string(((object[])Get("DB111.DBB2[8]")).Select(x => (char)(byte)x).ToArray()));
+            Assert.Equal(new object[] { 120u, 75f }, new object[] { Get("DB111.DBW86"), BitConverter.ToSingle(BitConverter.GetBytes((uint)Get("DB111.DBD90")), 0) });
+            Assert.Equal((uint)SIEMENS_TDI_ACTION.NEW_DATA, Get("DB258.DBB4016"));
+            Assert.Equal(NO_ERROR, nc.TOOLS_WStartTDILoading(1, 3));
+            Assert.Equal(256u + 3, Get("DB258.DBW4016"));
+            Assert.Equal(2, actions());
+            Assert.Equal(TALDAREN_ERROR_CODES.INCORRECT_PARAMETERS, nc.TOOLS_WStartTDIUnloading(1, 2, 2).errorCode);
+
+            Assert.Equal(NO_ERROR, nc.TOOLS_WAdatpivePathStep(4));
+            Assert.Equal(NO_ERROR, nc.TOOLS_RAdatpivePathStep(ref step));
+            Assert.Equal(new object[] { (byte)4, 4u }, new[] { step, Get("DB253.DBB16") });
         }
 
         #endregion
@@ -694,7 +718,7 @@ namespace Tests
         [Fact]
         public void ScadaValues_AreWrittenAndReadBack()
         {
-            object word = null, real = null, bit = null;
+            object word = null, real = null, bit = null, integer = null;
             List<ScadaObjectModel> objects = new List<ScadaObjectModel>
             {
                 new ScadaObjectModel { Address = "200.10", MemType = SCADA_MEM_TYPE.WORD },
@@ -711,7 +735,8 @@ namespace Tests
             Assert.Equal(NO_ERROR, nc.PLC_RScadaValue("200.10", SCADA_MEM_TYPE.WORD, ref word));
             Assert.Equal(NO_ERROR, nc.PLC_RScadaValue("200.12", SCADA_MEM_TYPE.REAL, ref real));
             Assert.Equal(NO_ERROR, nc.PLC_RScadaValue("200.16.3", SCADA_MEM_TYPE.BOOL, ref bit));
-            Assert.Equal(new object[] { (short)1234, 21.75, true }, new[] { word, real, bit });
+            Assert.Equal(NO_ERROR, nc.PLC_RScadaValue("200.20", SCADA_MEM_TYPE.INT, ref integer));
+            Assert.Equal(new object[] { (short)1234, 21.75, true, 100000 }, new[] { word, real, bit, integer });
 
             Assert.Equal(NO_ERROR, nc.PLC_RScadaSiemens(ref objects));
             Assert.Equal(new object[] { (short)1234, 21.75, true, true, 100000 }, objects.Select(x => x.Value));

@@ -97,9 +97,9 @@ namespace WeltaVik.Siemens
                 {
                     if (memType == SCADA_MEM_TYPE.INT)
                     {
-                        Int32 OutVal = 0;
-                        ret = MEM_RWInteger(false, 0, Nc.MEMORY_TYPE.Siemens_DB, Convert.ToInt32(MemData[0]), Convert.ToInt32(MemData[1]), ref OutVal);
-                        value = OutVal;
+                        UInt32 OutVal = 0;
+                        ret = MEM_RWDWord(false, 0, Nc.MEMORY_TYPE.Siemens_DB, Convert.ToInt32(MemData[0]), Convert.ToInt32(MemData[1]), ref OutVal);
+                        value = (Int32)OutVal;
                     }
                     else if (memType == SCADA_MEM_TYPE.WORD)
                     {

@@ -501,9 +501,11 @@ namespace WeltaVik.Siemens
         public override TaldarenError FILES_WUploadCustomMainProgramAndActivate(int processId, string customPartProgramContent, ref DataStructures.ActiveProgramDataModel activeData)
         {
             var filename = string.Format(CUSTOM_MAIN_PROGRAM, processId);
+            var localPath = "C://TALDAREN//Active//TMP//";
+            File.WriteAllText(localPath + filename, customPartProgramContent);
 
             string outFilePath = "";
-            var isOk = FILES_UploadPartProgram(customPartProgramContent, filename, ref outFilePath);
+            var isOk = FILES_UploadPartProgram(localPath, filename, ref outFilePath);
             if (isOk.IsError()) return isOk;
 
             isOk = FILES_WSetActiveProgram(processId, outFilePath, ref activeData);
