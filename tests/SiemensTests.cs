@@ -579,7 +579,7 @@ namespace Tests
             Assert.Equal(NO_ERROR, nc.TOOLS_RMagazinePositions(ref positions));
 
             Assert.Equal(new[] { false, true, false, false }, positions.Select(x => x.Disabled));
-            Assert.Contains("$TC_MPP4[1,2]=1", File.ReadAllLines(ToolFile));
+            Assert.Equal(1, Get("/Tool/Magazine/placeData[c1,16]"));
         }
 
         [Fact]
