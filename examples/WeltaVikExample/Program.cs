@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
+using WeltaVik;
+using WeltaVik.Models;
+using static WeltaVik.Models.DataStructures;
 using System.Linq;
 using System.Text;
 using S7.Net;
-using WeltaVik;
-using WeltaVik.Models;
 using WeltaVik.S7Net;
-using static WeltaVik.Models.DataStructures;
 
 namespace WeltaVikExample
 {
     /// <summary>
-    /// mono WeltaVikExample.exe &lt;brand&gt; &lt;ip&gt; &lt;port&gt;: creates the Nc of that brand, connects, prints identity,
+    /// mono WeltaVikExample.exe &lt;brand&gt; &lt;ip&gt; &lt;port&gt;: creates the Nc of that brand, connects, prints its identity,
     /// process status, axes positions and active alarms, writes and reads back one memory word, disconnects.
     /// </summary>
     internal static class Program
@@ -21,21 +21,72 @@ namespace WeltaVikExample
             if (args.Length < 3)
             {
                 Console.WriteLine("usage: mono WeltaVikExample.exe <brand> <ip> <port>");
-                return 1;
+                return 2;
             }
-            string brand = args[0];
+            string brand = args[0].ToLowerInvariant();
             string ip = args[1];
             ushort port = ushort.Parse(args[2]);
 
+            Nc nc;
+            Nc.MEMORY_TYPE memType;
+            int memTable, memIndex;
             switch (brand)
             {
                 case "s7":
                     // Nc_S7Net is an NcThermo, not an Nc: it has its own flow
                     return RunS7(ip, port);
+                case "siemens":
+                    // SINUMERIK Operate runs on the HMI itself (no ip, no port): the stand-in's NC, set up in a temp folder
+                    SiemensMachine.SetUp();
+                    nc = new WeltaVik.Siemens.Nc_Siemens(5000);
+                    memType = Nc.MEMORY_TYPE.Siemens_DB;
+                    memTable = 255;
+                    memIndex = 200;
+                    break;
                 default:
                     Console.WriteLine("unknown brand: " + brand);
-                    return 1;
+                    return 2;
             }
+
+            TaldarenError err = nc.NC_Connect();
+            Console.WriteLine("connect: " + err.errorCode);
+            if (err.IsError()) return 1;
+
+            string serial = "", model = "", version = "";
+            DateTime time = DateTime.MinValue;
+            nc.NC_RSerialNumber(ref serial);
+            nc.NC_RModelName(ref model);
+            nc.NC_RSoftwareVersion(ref version);
+            nc.NC_RDateTime(ref time);
+            Console.WriteLine($"serial: {serial}, model: {model}, version: {version}, date/time: {time:yyyy-MM-dd HH:mm:ss}");
+
+            ushort processes = 0;
+            nc.NC_RProcessesNum(ref processes);
+            for (ushort process = 1; process <= processes; process++)
+            {
+                PROC_STATUS status = PROC_STATUS.ERROR;
+                nc.PROC_RStatus(process, ref status);
+                Console.WriteLine($"process {process}: {status}");
+            }
+
+            Dictionary<string, double> positions = new Dictionary<string, double>();
+            nc.AXES_RMachinePosition(1, ref positions);
+            foreach (KeyValuePair<string, double> axis in positions)
+                Console.WriteLine($"axis {axis.Key}: {axis.Value}");
+
+            List<AlarmModel> alarms = new List<AlarmModel>();
+            nc.NC_RActiveAlarms(ref alarms);
+            foreach (AlarmModel alarm in alarms)
+                Console.WriteLine($"alarm {alarm.Id}: {alarm.Message}");
+
+            ushort word = 0x2A5;
+            err = nc.MEM_RWWord(true, 0, memType, memTable, memIndex, ref word);
+            word = 0;
+            if (!err.IsError()) err = nc.MEM_RWWord(false, 0, memType, memTable, memIndex, ref word);
+            Console.WriteLine($"memory word written and read back: {word} ({err.errorCode})");
+
+            Console.WriteLine("disconnect: " + nc.NC_Disconnect().errorCode);
+            return 0;
         }
 
         /// <summary>

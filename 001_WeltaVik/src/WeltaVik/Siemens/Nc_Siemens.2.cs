@@ -385,7 +385,7 @@ namespace WeltaVik.Siemens
                 var fileSvc = new FileSvc();
                 var origNode = new Node(partProgramPath);
                 var newNode = new Node(newPartProgramPath);
-                fileSvc.Copy(origNode, newNode, failIfExist);
+                fileSvc.Copy(origNode, newNode, !failIfExist);
             }
             catch (Exception e)
             {
@@ -501,9 +501,11 @@ namespace WeltaVik.Siemens
         public override TaldarenError FILES_WUploadCustomMainProgramAndActivate(int processId, string customPartProgramContent, ref DataStructures.ActiveProgramDataModel activeData)
         {
             var filename = string.Format(CUSTOM_MAIN_PROGRAM, processId);
+            var localPath = "C://TALDAREN//Active//TMP//";
+            File.WriteAllText(localPath + filename, customPartProgramContent);
 
             string outFilePath = "";
-            var isOk = FILES_UploadPartProgram(customPartProgramContent, filename, ref outFilePath);
+            var isOk = FILES_UploadPartProgram(localPath, filename, ref outFilePath);
             if (isOk.IsError()) return isOk;
 
             isOk = FILES_WSetActiveProgram(processId, outFilePath, ref activeData);

@@ -312,7 +312,7 @@ namespace WeltaVik.Siemens
                     IsSelected = (headData[10+offset] & 2) != 0,
                     OverrideEditable = (headData[10+offset] & 4) != 0,
                     Configured = (headData[10+offset] & 8) != 0,
-                    Rotation = (headData[10+offset] & 16) == 0 ? ROTATION.Left : ROTATION.Right,
+                    Rotation = (headData[10+offset] & 16) == 0 ? ROTATION.COUNTERCLOCKWHISE : ROTATION.CLOCKWHISE,
                     WorkedTime = headWorkedTimeArray[i],
                     Tool = new ToolInSpindleModel() {
                         ChildId = toolTable == null ? (ushort)0 : toolTable.ChildId,
@@ -413,6 +413,7 @@ namespace WeltaVik.Siemens
                 }
 
                 returnError = MEM_RWDWord(true, 0, MEMORY_ADDRESS.MACHINE_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_WORKED_TIME.Address, MEMORY_ADDRESS.MACHINE_WORKED_TIME.SubAddress, ref time);
+                break;
 
             }
             return DataStructures.NO_ERROR;
@@ -450,7 +451,7 @@ namespace WeltaVik.Siemens
         {
             bool isResettable = false;
 
-            TaldarenError returnError = MEM_RWBoolean(false, 0, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.MemType, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.Address, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.SubAddress, (int)counter - 1, ref isResettable);
+            TaldarenError returnError = MEM_RWBoolean(false, 0, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.MemType, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.Address, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.SubAddress + ((int)counter - 1) / 8, ((int)counter - 1) % 8, ref isResettable);
             if (returnError.IsError())
                 return returnError;
 
@@ -520,7 +521,7 @@ namespace WeltaVik.Siemens
                     {
                         Dictionary<byte, string> Result = paramters.Skip(1).ToDictionary(x => tmpKey++, x => x);
 
-                        value.Add(new M155InputIsNeededModel() { Process = channelRead, IsNeeded = item, Message = paramters[0] ?? "", Type = paramters.Count() > 1 ? M155_TYPE.SHOW_MULTIPLE : M155_TYPE.REAL, Buttons = Result });
+                        value.Add(new M155InputIsNeededModel() { Process = channelRead, IsNeeded = item, Message = paramters[0] ?? "", Type = paramters.Count() > 1 ? M155_TYPE.MULTIPLE_BUTTONS : M155_TYPE.REAL, Buttons = Result });
                     }
                 }
 
