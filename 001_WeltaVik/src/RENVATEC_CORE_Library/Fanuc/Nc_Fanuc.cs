@@ -3,7 +3,6 @@ using System.Net.NetworkInformation;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Siemens.Sinumerik.Operate.Services;
 
 using static WeltaVik.Models.DataStructures;
 using WeltaVik.Utils;
@@ -141,6 +140,7 @@ namespace WeltaVik.Fanuc
                 {
                     retCode = Focas1.cnc_freelibhndl(i);
                 }
+                nLibHandle.Clear();
                 Connected = false;
             }
             return NO_ERROR;
@@ -732,7 +732,7 @@ namespace WeltaVik.Fanuc
                     IsSelected = (headByteData[j + 10] & 0x02) != 0,
                     OverrideEditable = (headByteData[j + 10] & 0x04) != 0,
                     Configured = (headByteData[j + 10] & 0x08) != 0,
-                    Rotation = (headByteData[j + 10] & 0x10) == 0 ? ROTATION.CLK : ROTATION.ANTICLK,
+                    Rotation = (headByteData[j + 10] & 0x10) == 0 ? ROTATION.CLOCKWHISE : ROTATION.COUNTERCLOCKWHISE,
                     WorkedTime = workedTimes[i]
                 });
             }

@@ -89,6 +89,82 @@ namespace WeltaVik.Fanuc
             return res;
         }
 
+        private TaldarenError PLC_WStrobe(MEMORY_CELL ackCell, MEMORY_CELL strobeCell, uint id)
+        {
+
+            bool value = false;
+            bool strobeVal = true;
+            int ackByte, strobeByte, bit;
+
+            // Byte and bit of the ACK and of the STROBE of this id
+            SetupAckStrobeAddresses(ackCell.Address, strobeCell.Address, id, out ackByte, out strobeByte, out bit);
+
+            // STROBE already active, nothing to do
+            TaldarenError res = MEM_RWBoolean(false, (UInt16)0, strobeCell.MemType, strobeByte, bit, ref value);
+            if (res.IsError()) return res;
+            if (value) return NO_ERROR;
+
+            // ACK already active, nothing to do
+            res = MEM_RWBoolean(false, (UInt16)0, ackCell.MemType, ackByte, bit, ref value);
+            if (res.IsError()) return res;
+            if (value) return NO_ERROR;
+
+            // Send STROBE
+            res = MEM_RWBoolean(true, (UInt16)0, strobeCell.MemType, strobeByte, bit, ref strobeVal);
+            if (res.IsError()) return res;
+
+            // Wait ACK
+            return ResetStrobe(bit, strobeByte, ackByte, ackCell.MemType);
+        }
+
+        private void SetupAckStrobeAddresses(int ackAddress, int strobeAddress, uint id, out int ackByte, out int strobeByte, out int bit)
+        {
+            ackByte = ackAddress + (int)(id - 1) / 8;
+            strobeByte = strobeAddress + (int)(id - 1) / 8;
+            bit = (int)(id - 1) % 8;
+        }
+
+        private TaldarenError ResetStrobe(int bit, int strobeByte, int ackByte, MEMORY_TYPE memType)
+        {
+
+            int count = 1200;
+            bool ack = false;
+            bool strobeVal = false;
+            bool ackReceived = false;
+            TaldarenError res;
+
+            do
+            {
+
+                res = MEM_RWBoolean(false, (UInt16)0, memType, ackByte, bit, ref ack);
+                if (res.IsError()) return res;
+
+                // ACK received: reset the STROBE and exit
+                if (ack)
+                {
+                    res = MEM_RWBoolean(true, (UInt16)0, memType, strobeByte, bit, ref strobeVal);
+                    if (res.IsError()) return res;
+                    count = 0;
+                    ackReceived = true;
+                }
+                else
+                {
+                    count--;
+                    Thread.Sleep(25);
+                }
+
+            } while (count > 0);
+
+            // Timeout expired without ACK: reset the STROBE
+            if (!ackReceived)
+            {
+                res = MEM_RWBoolean(true, (UInt16)0, memType, strobeByte, bit, ref strobeVal);
+                if (res.IsError()) return res;
+            }
+
+            return res;
+        }
+
         private Focas1.page_code ConvertStepToFanucScreen(SCREEN_PAGE page)
         {
 
@@ -487,7 +563,7 @@ namespace WeltaVik.Fanuc
 
                 }
 
-                if (bufferSize <= 256)
+                if (bufferSize < 256)
                 {
                     bFileUploadCompleted = true;
                 }
@@ -600,7 +676,7 @@ namespace WeltaVik.Fanuc
                     break;
 
                 case "32":
-                    res += "21i";
+                    res += "32i";
                     break;
 
                 case "35":
@@ -775,7 +851,7 @@ namespace WeltaVik.Fanuc
                         return GetNcError(retCnc);
                 }
 
-                if (bufferSize <= 256)
+                if (bufferSize < 256)
                 {
                     bFileUploadCompleted = true;
                 }

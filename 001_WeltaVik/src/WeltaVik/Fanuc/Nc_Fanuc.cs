@@ -451,7 +451,7 @@ namespace WeltaVik.Fanuc
             if (failIfExist) // Return error if new program already exists
             {
                 code = Focas1.cnc_pdf_copy(nLibHandle[0], partProgramPath, newPartProgramPath);
-                ErrorHandler(code);
+                return ErrorHandler(code);
             }
             else //If new program exists: delete program and try to copy again.
             {
@@ -466,7 +466,7 @@ namespace WeltaVik.Fanuc
                     {
                         FILES_DeleteProgram(newPartProgramPath, "");
                         code = Focas1.cnc_pdf_copy(nLibHandle[0], partProgramPath, newPartProgramPath);
-                        ErrorHandler(code);
+                        return ErrorHandler(code);
                     }
                 }
                 else if (code != Focas1.EW_OK)
@@ -485,9 +485,7 @@ namespace WeltaVik.Fanuc
             if (bStatus.IsError()) return bStatus;
 
             var code = Focas1.cnc_pdf_del(nLibHandle[0], partProgramPath + partProgramName);
-            ErrorHandler(code);
-
-            return NO_ERROR;
+            return ErrorHandler(code);
         }
 
         public override TaldarenError FILES_RQueueData(ref List<QueueStatusModel> statusList)
@@ -848,6 +846,86 @@ namespace WeltaVik.Fanuc
             return NO_ERROR;
         }
 
+        public override TaldarenError TOOLS_ROffset(short offsetId, ref OffsetModel offset)
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WOffset(short offsetId, ref OffsetModel offset)
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_RStoredData(ref List<NcToolModel> tools, ref List<NcFamilyModel> families,
+            ref List<NcShankModel> shanks)
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WStartEditData()
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WStopEditData()
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WUpdateTools(List<NcToolModel> list)
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WUpdateFamilies(List<NcFamilyModel> list)
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WUpdateShanks(List<NcShankModel> list)
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WUpdateMagazinePositions(List<NcMagazinePositionModel> list)
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WStartEditTooling(int magazineId)
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WStopEditTooling(int magazineId)
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WRestoreBackup()
+        {
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WOptions(ToolManagerOptionsModel options)
+        {
+            bool[] configurations =
+            {
+                options.FamilyOpt, options.ShankOpt, options.MagPosTypeOpt, options.OffsetOpt, options.ReviveOpt,
+                options.GammaOpt, options.LifeOpt, options.TcpOpt, options.CoolingOpt, options.MultidimensionalShankOpt,
+                options.SelfAdaptivePathOpt, options.DynamicCompensationOpt, options.BallufOpt
+            };
+
+            ushort configurationWord = 0;
+            for (var i = 0; i < configurations.Length; i++)
+            {
+                if (configurations[i]) configurationWord += (ushort) (1 << i);
+            }
+
+            return MEM_RWWord(true, 0, MEMORY_ADDRESS.TOOL_MANAGER_OPTIONS.MemType,
+                MEMORY_ADDRESS.TOOL_MANAGER_OPTIONS.Address, ref configurationWord);
+        }
+
         #endregion
 
         #region 7.5 Balluf Tablet Management
@@ -896,6 +974,130 @@ namespace WeltaVik.Fanuc
             }
 
             return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_RMagazineStatus(ref Dictionary<int, bool> magazineStatus)
+        {
+            var bStatus = CheckConnection();
+
+            if (bStatus.IsError()) return bStatus;
+
+            // One bit per magazine: enabled
+            var status = 0;
+            bStatus = MEM_RWInteger(false, 0, MEMORY_ADDRESS.MAGAZINES_ENABLED_CMD.MemType,
+                MEMORY_ADDRESS.MAGAZINES_ENABLED_CMD.Address, ref status);
+            if (bStatus.IsError()) return bStatus;
+
+            var bits = IntToBits(status);
+            for (var i = 0; i < bits.Length; i++) magazineStatus.Add(i + 1, bits[i]);
+
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_RMagazineBlock(ref List<int> ids)
+        {
+            ids = new List<int>();
+
+            // One bit per magazine: in tooling
+            var status = 0;
+            var error = MEM_RWInteger(false, 0, MEMORY_ADDRESS.MAGAZINES_TOOLING_CMD.MemType,
+                MEMORY_ADDRESS.MAGAZINES_TOOLING_CMD.Address, ref status);
+            if (error.IsError()) return error;
+
+            var bits = IntToBits(status);
+            for (var i = 0; i < bits.Length; i++)
+            {
+                if (bits[i]) ids.Add(i);
+            }
+
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_WFreeMagazines()
+        {
+            // Close the tooling of all magazines
+            var value = 0;
+            return MEM_RWInteger(true, 0, MEMORY_ADDRESS.MAGAZINES_TOOLING_CMD.MemType,
+                MEMORY_ADDRESS.MAGAZINES_TOOLING_CMD.Address, ref value);
+        }
+
+        public override TaldarenError TOOLS_RUpdatedToolsData(ref Dictionary<int, byte> updatedStatus,
+            ref Dictionary<int, uint> updatedLives)
+        {
+            var bStatus = CheckConnection();
+
+            if (bStatus.IsError()) return bStatus;
+
+            updatedStatus = new Dictionary<int, byte>();
+            updatedLives = new Dictionary<int, uint>();
+
+            // Bits 0-31: status updated, bits 32-63: life updated (one bit per head)
+            var updatedIds = new List<int>();
+            bStatus = MEM_RWIntegerList(false, 0, MEMORY_ADDRESS.TOOL_STATUS_UPDATED_CMD.MemType,
+                MEMORY_ADDRESS.TOOL_STATUS_UPDATED_CMD.Address, 2, ref updatedIds);
+            if (bStatus.IsError()) return bStatus;
+
+            var bits = IntToBits(updatedIds.ToArray());
+            ushort id = 0;
+            byte status = 0;
+            uint life = 0;
+
+            for (var index = 0; index < bits.Length; index++)
+            {
+                if (!bits[index]) continue;
+
+                var head = index % 32;
+
+                // Head id
+                bStatus = MEM_RWWord(false, 0, MEMORY_ADDRESS.HEADS_DATA.MemType,
+                    MEMORY_ADDRESS.HEADS_DATA.Address + 4 + head * 12, ref id);
+                if (bStatus.IsError()) return bStatus;
+
+                MEMORY_CELL cmd, ack;
+                if (index < 32)
+                {
+                    // One status byte per head
+                    bStatus = MEM_RWByte(false, 0, MEMORY_ADDRESS.TOOL_STATUS_UPDATED_DATA.MemType,
+                        MEMORY_ADDRESS.TOOL_STATUS_UPDATED_DATA.Address + head, 0, ref status);
+                    if (bStatus.IsError()) return bStatus;
+
+                    updatedStatus.Add(id, status);
+
+                    cmd = MEMORY_ADDRESS.TOOL_STATUS_UPDATED_CMD;
+                    ack = MEMORY_ADDRESS.TOOL_STATUS_UPDATED_ACK;
+                }
+                else
+                {
+                    // One life double word per head
+                    bStatus = MEM_RWDWord(false, 0, MEMORY_ADDRESS.TOOL_LIFE_UPDATED_DATA.MemType,
+                        MEMORY_ADDRESS.TOOL_LIFE_UPDATED_DATA.Address + head * 4, ref life);
+                    if (bStatus.IsError()) return bStatus;
+
+                    if (!updatedLives.ContainsKey(id)) updatedLives.Add(id, life);
+
+                    cmd = MEMORY_ADDRESS.TOOL_LIFE_UPDATED_CMD;
+                    ack = MEMORY_ADDRESS.TOOL_LIFE_UPDATED_ACK;
+                }
+
+                // Acknowledge variation
+                bStatus = PLC_ManageActiveAck(cmd.Address + head / 8, head % 8, ack.Address + head / 8, head % 8,
+                    cmd.MemType);
+                if (bStatus.IsError()) return bStatus;
+            }
+
+            return NO_ERROR;
+        }
+
+        public override TaldarenError TOOLS_RAdatpivePathStep(ref byte step)
+        {
+            return MEM_RWByte(false, 0, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.MemType,
+                MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.Address, 0, ref step);
+        }
+
+        public override TaldarenError TOOLS_WAdatpivePathStep(byte step)
+        {
+            return MEM_RWByte(true, 0, MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.MemType,
+                MEMORY_ADDRESS.SELF_ADAPTIVE_PATH.Address, 0, ref step);
         }
 
         #endregion

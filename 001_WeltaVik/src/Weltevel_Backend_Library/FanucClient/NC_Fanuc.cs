@@ -35,7 +35,7 @@ namespace WeltaVik.Fanuc
                     Id = 1,
                     Name = buf.axname1,
                     IsSelectable = false,
-                    Type = (ibuf2.data1.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data1.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 2)
@@ -45,7 +45,7 @@ namespace WeltaVik.Fanuc
                     Id = 2,
                     Name = buf.axname2,
                     IsSelectable = false,
-                    Type = (ibuf2.data2.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data2.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 3)
@@ -55,7 +55,7 @@ namespace WeltaVik.Fanuc
                     Id = 3,
                     Name = buf.axname3,
                     IsSelectable = false,
-                    Type = (ibuf2.data3.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data3.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 4)
@@ -65,7 +65,7 @@ namespace WeltaVik.Fanuc
                     Id = 4,
                     Name = buf.axname4,
                     IsSelectable = false,
-                    Type = (ibuf2.data4.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data4.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 5)
@@ -75,7 +75,7 @@ namespace WeltaVik.Fanuc
                     Id = 5,
                     Name = buf.axname5,
                     IsSelectable = false,
-                    Type = (ibuf2.data5.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data5.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 6)
@@ -85,7 +85,7 @@ namespace WeltaVik.Fanuc
                     Id = 6,
                     Name = buf.axname6,
                     IsSelectable = false,
-                    Type = (ibuf2.data6.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data6.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 7)
@@ -95,7 +95,7 @@ namespace WeltaVik.Fanuc
                     Id = 7,
                     Name = buf.axname7,
                     IsSelectable = false,
-                    Type = (ibuf2.data7.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data7.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 8)
@@ -105,7 +105,7 @@ namespace WeltaVik.Fanuc
                     Id = 8,
                     Name = buf.axname8,
                     IsSelectable = false,
-                    Type = (ibuf2.data8.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data8.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 9)
@@ -115,7 +115,7 @@ namespace WeltaVik.Fanuc
                     Id = 9,
                     Name = buf.axname9,
                     IsSelectable = false,
-                    Type = (ibuf2.data9.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data9.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 10)
@@ -125,7 +125,7 @@ namespace WeltaVik.Fanuc
                     Id = 10,
                     Name = buf.axname10,
                     IsSelectable = false,
-                    Type = (ibuf2.data10.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data10.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 11)
@@ -135,7 +135,7 @@ namespace WeltaVik.Fanuc
                     Id = 11,
                     Name = buf.axname11,
                     IsSelectable = false,
-                    Type = (ibuf2.data11.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data11.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 12)
@@ -145,7 +145,7 @@ namespace WeltaVik.Fanuc
                     Id = 12,
                     Name = buf.axname12,
                     IsSelectable = false,
-                    Type = (ibuf2.data12.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data12.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 13)
@@ -155,7 +155,7 @@ namespace WeltaVik.Fanuc
                     Id = 13,
                     Name = buf.axname13,
                     IsSelectable = false,
-                    Type = (ibuf2.data13.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data13.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 14)
@@ -165,7 +165,7 @@ namespace WeltaVik.Fanuc
                     Id = 14,
                     Name = buf.axname14,
                     IsSelectable = false,
-                    Type = (ibuf2.data14.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data14.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 15)
@@ -175,7 +175,7 @@ namespace WeltaVik.Fanuc
                     Id = 15,
                     Name = buf.axname15,
                     IsSelectable = false,
-                    Type = (ibuf2.data15.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data15.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 16)
@@ -185,7 +185,7 @@ namespace WeltaVik.Fanuc
                     Id = 16,
                     Name = buf.axname16,
                     IsSelectable = false,
-                    Type = (ibuf2.data16.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data16.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 17)
@@ -195,7 +195,7 @@ namespace WeltaVik.Fanuc
                     Id = 17,
                     Name = buf.axname17,
                     IsSelectable = false,
-                    Type = (ibuf2.data17.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data17.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 18)
@@ -205,7 +205,7 @@ namespace WeltaVik.Fanuc
                     Id = 18,
                     Name = buf.axname18,
                     IsSelectable = false,
-                    Type = (ibuf2.data18.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data18.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 19)
@@ -215,7 +215,7 @@ namespace WeltaVik.Fanuc
                     Id = 19,
                     Name = buf.axname19,
                     IsSelectable = false,
-                    Type = (ibuf2.data19.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data19.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 20)
@@ -225,7 +225,7 @@ namespace WeltaVik.Fanuc
                     Id = 20,
                     Name = buf.axname20,
                     IsSelectable = false,
-                    Type = (ibuf2.data20.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data20.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 21)
@@ -235,7 +235,7 @@ namespace WeltaVik.Fanuc
                     Id = 21,
                     Name = buf.axname21,
                     IsSelectable = false,
-                    Type = (ibuf2.data21.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data21.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 22)
@@ -245,7 +245,7 @@ namespace WeltaVik.Fanuc
                     Id = 22,
                     Name = buf.axname22,
                     IsSelectable = false,
-                    Type = (ibuf2.data22.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data22.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 23)
@@ -255,7 +255,7 @@ namespace WeltaVik.Fanuc
                     Id = 23,
                     Name = buf.axname23,
                     IsSelectable = false,
-                    Type = (ibuf2.data23.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data23.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 24)
@@ -265,7 +265,7 @@ namespace WeltaVik.Fanuc
                     Id = 24,
                     Name = buf.axname24,
                     IsSelectable = false,
-                    Type = (ibuf2.data24.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data24.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 25)
@@ -275,7 +275,7 @@ namespace WeltaVik.Fanuc
                     Id = 25,
                     Name = buf.axname25,
                     IsSelectable = false,
-                    Type = (ibuf2.data25.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data25.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 26)
@@ -285,7 +285,7 @@ namespace WeltaVik.Fanuc
                     Id = 26,
                     Name = buf.axname26,
                     IsSelectable = false,
-                    Type = (ibuf2.data26.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data26.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 27)
@@ -295,7 +295,7 @@ namespace WeltaVik.Fanuc
                     Id = 27,
                     Name = buf.axname27,
                     IsSelectable = false,
-                    Type = (ibuf2.data27.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data27.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 28)
@@ -305,7 +305,7 @@ namespace WeltaVik.Fanuc
                     Id = 28,
                     Name = buf.axname28,
                     IsSelectable = false,
-                    Type = (ibuf2.data28.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data28.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 29)
@@ -315,7 +315,7 @@ namespace WeltaVik.Fanuc
                     Id = 29,
                     Name = buf.axname29,
                     IsSelectable = false,
-                    Type = (ibuf2.data29.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data29.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 30)
@@ -325,7 +325,7 @@ namespace WeltaVik.Fanuc
                     Id = 30,
                     Name = buf.axname30,
                     IsSelectable = false,
-                    Type = (ibuf2.data30.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data30.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 31)
@@ -335,7 +335,7 @@ namespace WeltaVik.Fanuc
                     Id = 31,
                     Name = buf.axname31,
                     IsSelectable = false,
-                    Type = (ibuf2.data31.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data31.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
             if (num >= 32)
@@ -345,7 +345,7 @@ namespace WeltaVik.Fanuc
                     Id = 32,
                     Name = buf.axname32,
                     IsSelectable = false,
-                    Type = (ibuf2.data32.unit == 2) ? AXIS_TYPE.ROTATIONAL : AXIS_TYPE.LINEAR
+                    Type = (ibuf2.data32.unit == 2) ? AXIS_TYPE.ROTATING : AXIS_TYPE.LINEAR
                 });
             }
 

@@ -35,34 +35,34 @@ namespace WeltaVik.Fanuc
             alarms.Clear();
 
             if (numbOfAlarms >= 1 && paraData.msg1.type != 15)
-                AddAlarmToList(paraData.msg1.alm_no, paraData.msg1.axis, paraData.msg1.alm_msg.Substring(0, paraData.msg1.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg1.alm_no, paraData.msg1.axis, paraData.msg1.alm_msg.Substring(0, paraData.msg1.msg_len), procNumber, DateTime.Now, alarms);
 
             if (numbOfAlarms >= 2 && paraData.msg2.type != 15)
-                AddAlarmToList(paraData.msg2.alm_no, paraData.msg2.axis, paraData.msg2.alm_msg.Substring(0, paraData.msg2.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg2.alm_no, paraData.msg2.axis, paraData.msg2.alm_msg.Substring(0, paraData.msg2.msg_len), procNumber, DateTime.Now, alarms);
 
             if (numbOfAlarms >= 3 && paraData.msg3.type != 15)
-                AddAlarmToList(paraData.msg3.alm_no, paraData.msg3.axis, paraData.msg3.alm_msg.Substring(0, paraData.msg3.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg3.alm_no, paraData.msg3.axis, paraData.msg3.alm_msg.Substring(0, paraData.msg3.msg_len), procNumber, DateTime.Now, alarms);
 
             if (numbOfAlarms >= 4 && paraData.msg4.type != 15)
-                AddAlarmToList(paraData.msg4.alm_no, paraData.msg4.axis, paraData.msg4.alm_msg.Substring(0, paraData.msg4.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg4.alm_no, paraData.msg4.axis, paraData.msg4.alm_msg.Substring(0, paraData.msg4.msg_len), procNumber, DateTime.Now, alarms);
 
             if (numbOfAlarms >= 5 && paraData.msg5.type != 15)
-                AddAlarmToList(paraData.msg5.alm_no, paraData.msg5.axis, paraData.msg5.alm_msg.Substring(0, paraData.msg5.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg5.alm_no, paraData.msg5.axis, paraData.msg5.alm_msg.Substring(0, paraData.msg5.msg_len), procNumber, DateTime.Now, alarms);
 
             if (numbOfAlarms >= 6 && paraData.msg6.type != 15)
-                AddAlarmToList(paraData.msg6.alm_no, paraData.msg6.axis, paraData.msg6.alm_msg.Substring(0, paraData.msg6.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg6.alm_no, paraData.msg6.axis, paraData.msg6.alm_msg.Substring(0, paraData.msg6.msg_len), procNumber, DateTime.Now, alarms);
 
             if (numbOfAlarms >= 7 && paraData.msg7.type != 15)
-                AddAlarmToList(paraData.msg7.alm_no, paraData.msg7.axis, paraData.msg7.alm_msg.Substring(0, paraData.msg7.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg7.alm_no, paraData.msg7.axis, paraData.msg7.alm_msg.Substring(0, paraData.msg7.msg_len), procNumber, DateTime.Now, alarms);
 
             if (numbOfAlarms >= 8 && paraData.msg8.type != 15)
-                AddAlarmToList(paraData.msg8.alm_no, paraData.msg8.axis, paraData.msg8.alm_msg.Substring(0, paraData.msg8.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg8.alm_no, paraData.msg8.axis, paraData.msg8.alm_msg.Substring(0, paraData.msg8.msg_len), procNumber, DateTime.Now, alarms);
 
             if (numbOfAlarms >= 9 && paraData.msg9.type != 15)
-                AddAlarmToList(paraData.msg9.alm_no, paraData.msg9.axis, paraData.msg9.alm_msg.Substring(0, paraData.msg9.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg9.alm_no, paraData.msg9.axis, paraData.msg9.alm_msg.Substring(0, paraData.msg9.msg_len), procNumber, DateTime.Now, alarms);
 
             if (numbOfAlarms >= 10 && paraData.msg10.type != 15)
-                AddAlarmToList(paraData.msg10.alm_no, paraData.msg10.axis, paraData.msg10.alm_msg.Substring(0, paraData.msg10.msg_len), handleIndex, DateTime.Now, alarms);
+                AddAlarmToList(paraData.msg10.alm_no, paraData.msg10.axis, paraData.msg10.alm_msg.Substring(0, paraData.msg10.msg_len), procNumber, DateTime.Now, alarms);
 
 
             return NO_ERROR;

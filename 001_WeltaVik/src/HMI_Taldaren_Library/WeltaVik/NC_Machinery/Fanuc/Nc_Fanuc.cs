@@ -51,7 +51,7 @@ namespace WeltaVik.Fanuc
         {
             if (id > 20)
                 return DataStructures.INCORRECT_PARAMETERS_ERROR;
-            DataStructures.MEMORY_CELL increment = sign == HEAD_OVERRIDE_SIGN.INCREMENTAL ? MEMORY_ADDRESS.HEADS_STROBE_INCREMENT : MEMORY_ADDRESS.HEADS_STROBE_DECREMENT;
+            DataStructures.MEMORY_CELL increment = sign == HEAD_OVERRIDE_SIGN.PLUS ? MEMORY_ADDRESS.HEADS_STROBE_INCREMENT : MEMORY_ADDRESS.HEADS_STROBE_DECREMENT;
             var ret = PLC_WStrobe(MEMORY_ADDRESS.HEADS_ACK, increment, id);
             if (ret.IsError())
                 return ret;
@@ -112,7 +112,7 @@ namespace WeltaVik.Fanuc
                             Process = process,
                             IsNeeded = bits[process - 1],
                             Message = parameters[0] ?? "",
-                            Type = parameters.Count() > 1 ? M155_TYPE.INPUT : M155_TYPE.REAL,
+                            Type = parameters.Count() > 1 ? M155_TYPE.MULTIPLE_BUTTONS : M155_TYPE.REAL,
                             Buttons = buttons
                         });
                     }
