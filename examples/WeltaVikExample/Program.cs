@@ -35,6 +35,12 @@ namespace WeltaVikExample
                 case "s7":
                     // Nc_S7Net is an NcThermo, not an Nc: it has its own flow
                     return RunS7(ip, port);
+                case "fanuc":
+                    nc = new WeltaVik.Fanuc.Nc_Fanuc(ip, port, 5000);
+                    memType = Nc.MEMORY_TYPE.Fanuc_R;
+                    memTable = 0;
+                    memIndex = 100;
+                    break;
                 case "siemens":
                     // SINUMERIK Operate runs on the HMI itself (no ip, no port): the stand-in's NC, set up in a temp folder
                     SiemensMachine.SetUp();
@@ -76,6 +82,9 @@ namespace WeltaVikExample
 
             List<AlarmModel> alarms = new List<AlarmModel>();
             nc.NC_RActiveAlarms(ref alarms);
+            List<AlarmModel> processAlarms = new List<AlarmModel>();
+            nc.PROC_RActiveAlarms(1, ref processAlarms);
+            alarms.AddRange(processAlarms);
             foreach (AlarmModel alarm in alarms)
                 Console.WriteLine($"alarm {alarm.Id}: {alarm.Message}");
 
