@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BriteRa;
-using Define;
 using System.IO;
 using WeltaVik.Models;
 using static WeltaVik.OSAIErrorManagerLibrary;
@@ -790,7 +789,7 @@ namespace WeltaVik.Osai
                     IsSelected = (bytes[j + 10] & 0x02) != 0,
                     OverrideEditable = (bytes[j + 10] & 0x04) != 0,
                     Configured = (bytes[j + 10] & 0x08) != 0,
-                    Rotation = (bytes[j + 10] & 0x10) == 0 ? ROTATION.COUNTERCLOCKWISE : ROTATION.CLOCKWISE,
+                    Rotation = (bytes[j + 10] & 0x10) == 0 ? ROTATION.COUNTERCLOCKWHISE : ROTATION.CLOCKWHISE,
                     WorkedTime = workedTimes[i]
 
                 });

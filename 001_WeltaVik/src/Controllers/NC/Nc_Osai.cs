@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using Siemens.Sinumerik.Operate.Services;
 using System.ComponentModel;
 using System.Threading;
 using System.Security.Cryptography;
@@ -10,17 +9,13 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Net.Sockets;
-using S7.Net;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using WeltaVik.Siemens;
 using System.Net.NetworkInformation;
 using System.Net;
-using AsyncPasteCocosConsoleApp;
-using AsyncSocketServer;
 using System.Security.Principal;
 using System.Runtime.InteropServices;
-using CNCt;
 
 namespace WeltaVik.Osai
 {

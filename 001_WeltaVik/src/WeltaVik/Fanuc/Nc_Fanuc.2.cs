@@ -487,7 +487,7 @@ namespace WeltaVik.Fanuc
 
                 }
 
-                if (bufferSize <= 256)
+                if (bufferSize < 256)
                 {
                     bFileUploadCompleted = true;
                 }
@@ -775,7 +775,7 @@ namespace WeltaVik.Fanuc
                         return GetNcError(retCnc);
                 }
 
-                if (bufferSize <= 256)
+                if (bufferSize < 256)
                 {
                     bFileUploadCompleted = true;
                 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections;
 
-using Siemens.Sinumerik.Operate.Services;
 
 using WeltaVik;
 using WeltaVik.Models;
@@ -322,7 +321,7 @@ namespace WeltaVik.Osai {
           return GetNCError(ErrCode, ErrSubCode);
         }
 
-        short origin = (short)(axOrigin.Count() > 1 ? axOrigin[0].OriginNumber : 0);
+        short origin = (short)(axOrigin.Count() > 0 ? axOrigin[0].OriginNumber : 0);
 
         string processMessage;
         BrError = OpenNC.ReadPartProgramMsg((ushort)processId, out processMessage, out ErrCode, out ErrSubCode);

@@ -130,7 +130,7 @@ namespace WeltaVik.Osai
                 return DataStructures.INCORRECT_PARAMETERS_ERROR;
 
             // STROBES (+/-1 TO HEAD SELECTED ID OVERRIDE FEEDRATE)
-            var strobeCell = sign == DataStructures.HEAD_OVERRIDE_SIGN.INCREMENT ? MEMORY_ADDRESS.HEADS_STROBE_INCREMENT : MEMORY_ADDRESS.HEADS_STROBE_DECREMENT;
+            var strobeCell = sign == DataStructures.HEAD_OVERRIDE_SIGN.PLUS ? MEMORY_ADDRESS.HEADS_STROBE_INCREMENT : MEMORY_ADDRESS.HEADS_STROBE_DECREMENT;
             var result = PLC_WStrobe(MEMORY_ADDRESS.HEADS_ACK, strobeCell, id);
             if (result.IsError()) return result;
 
@@ -209,7 +209,7 @@ namespace WeltaVik.Osai
                             Process = i,
                             IsNeeded = needed[i - 1],
                             Message = parameters[0] ?? "",
-                            Type = parameters.Count() > 1 ? DataStructures.M155_TYPE.WITH_BUTTONS : DataStructures.M155_TYPE.REAL,
+                            Type = parameters.Count() > 1 ? DataStructures.M155_TYPE.MULTIPLE_BUTTONS : DataStructures.M155_TYPE.REAL,
                             Buttons = buttons
                         });
                     }

@@ -399,8 +399,8 @@ namespace WeltaVik.Osai
                 0,
                 MEMORY_ADDRESS.TOOL_MANAGER_COMMAND.MemType,
                 MEMORY_ADDRESS.TOOL_MANAGER_COMMAND.Address,
-                bitAddress: 1,
-                variable: ref message);
+                1,
+                ref message);
             if (checkError.IsError()) { return checkError; }
             return DataStructures.NO_ERROR;
         }
@@ -417,13 +417,13 @@ namespace WeltaVik.Osai
                 0,
                 MEMORY_ADDRESS.TOOL_MANAGER_COMMAND.MemType,
                 MEMORY_ADDRESS.TOOL_MANAGER_COMMAND.Address,
-                bitAddress: 1,
-                variable: ref message);
+                1,
+                ref message);
             if (checkError.IsError()) { return checkError; }
             checkError = PLC_WStrobe(
                 MEMORY_ADDRESS.TOOL_MANAGER_STATUS,
                 MEMORY_ADDRESS.TOOL_MANAGER_COMMAND,
-                bitAddress: 1);
+                1);
             if (checkError.IsError()) { return checkError; }
             return DataStructures.NO_ERROR;
         }
@@ -460,8 +460,8 @@ namespace WeltaVik.Osai
                 0,
                 MEMORY_ADDRESS.MAGAZINES_ENABLED_CMD.MemType,
                 MEMORY_ADDRESS.MAGAZINES_ENABLED_CMD.Address,
-                bitAddress: magazineId - 1,
-                variable: ref status);
+                magazineId - 1,
+                ref status);
             if (checkError.IsError()) { return checkError; }
             if (!status) { return DataStructures.MAGAZINE_BUSY_ERROR; }
 
@@ -471,8 +471,8 @@ namespace WeltaVik.Osai
                 0,
                 MEMORY_ADDRESS.MAGAZINES_TOOLING_CMD.MemType,
                 MEMORY_ADDRESS.MAGAZINES_TOOLING_CMD.Address,
-                bitAddress: magazineId - 1,
-                variable: ref message);
+                magazineId - 1,
+                ref message);
             if (checkError.IsError()) { return checkError; }
             checkError = CreateBackup();
             if (checkError.IsError()) { return checkError; }
@@ -489,15 +489,15 @@ namespace WeltaVik.Osai
                 0,
                 MEMORY_ADDRESS.MAGAZINES_TOOLING_CMD.MemType,
                 MEMORY_ADDRESS.MAGAZINES_TOOLING_CMD.Address,
-                bitAddress: magazineId - 1,
-                variable: ref message);
+                magazineId - 1,
+                ref message);
             if (checkError.IsError()) { return checkError; }
             checkError = DeleteBackup();
             if (checkError.IsError()) { return checkError; }
             checkError = PLC_WStrobe(
                 MEMORY_ADDRESS.TOOL_MANAGER_STATUS,
                 MEMORY_ADDRESS.TOOL_MANAGER_COMMAND,
-                bitAddress: 1);
+                1);
             if (checkError.IsError()) { return checkError; }
             return DataStructures.NO_ERROR;
         }
