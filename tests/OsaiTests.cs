@@ -210,10 +210,15 @@ namespace Tests
             WriteWords(ALARMS_DATA, 0x0081);
             WriteWords(ALARMS_DATA + 17, 0x0002);
             File.WriteAllLines(@"C:\TALDAREN\OSAI\Messaggi_English.txt", new[] { "1,Door open", "18,Low air pressure" });
+            Directory.CreateDirectory(@"C:\TALDAREN\OSAI\");     // under Mono the folder of the language files is another name
+            File.WriteAllText(Path.Combine(@"C:\TALDAREN\OSAI\", "Messaggi_Italian.txt"), "");
             var messages = new List<PlcAlarmModel>();
             var texts = new Dictionary<int, string>();
+            ICollection<CultureInfo> languages = new List<CultureInfo>();
             Assert.False(nc.PLC_RActiveMessages(ref messages).IsError());
             Assert.False(nc.NC_GetTranslatedPlcMessages("en", ref texts).IsError());
+            Assert.False(nc.NC_GetAvailableLanguages(ref languages).IsError());
+            Assert.Equal("it", languages.Single().Name);
             Assert.Equal(new uint[] { 1, 18 }, messages.Select(m => m.Id));
             Assert.True(messages[0].IsWarning);
             Assert.Equal(new[] { 1 }, messages[0].Process);
@@ -395,6 +400,10 @@ namespace Tests
             Assert.Equal(TALDAREN_ERROR_CODES.NC_PROD_ERROR, err.errorCode);
             Assert.Contains("The requested file was not found.", err.localizationKey);
             Assert.True(nc.FILES_RGetFileInfo(@"Programs\MISSING.NC", ref info).IsError());
+
+            Assert.False(nc.FILES_WCleanUploadFolder().IsError());
+            Assert.False(Directory.Exists(cnc.LocalPath(@"Programs\UPLOADED_PP")));
+            Assert.Equal(TALDAREN_ERROR_CODES.FILE_NOT_FOUND, nc.FILES_WCleanUploadFolder().errorCode);
         }
 
         [Fact]
@@ -438,14 +447,17 @@ namespace Tests
             Assert.False(nc.TOOLS_RMagazineStatus(ref magazines).IsError());
             Assert.True(magazines[1] && !magazines[2] && magazines[3]);
 
+            // the tool manager files of the NC (ACTIVE\Tools.csv), read through a local backup
             Directory.CreateDirectory(@"C:\TALDAREN\Active\TMP\");
-            File.WriteAllText(cnc.LocalPath(@"ACTIVE\Tools.csv"), "5;2;1;1;100;50;3;7;0;0\n");
-            var tools = new List<NcToolModel>();
+            var tools = new List<NcToolModel> { new NcToolModel { ToolId = 5, FamilyId = 2, ShankId = 1, Status = 1, OffsetLength = 100, ResidualLife = 50, OffsetId1 = 7, ResidualRevive = 3 } };
             var families = new List<NcFamilyModel>();
             var shanks = new List<NcShankModel>();
+            Assert.False(nc.TOOLS_WUpdateTools(tools).IsError());
+            tools = new List<NcToolModel>();
             Assert.False(nc.TOOLS_RStoredData(ref tools, ref families, ref shanks).IsError());
             Assert.Equal(5, tools.Single().ToolId);
             Assert.Equal(7, tools[0].OffsetId1);
+            Assert.Equal(3u, tools[0].ResidualRevive);
         }
 
         #endregion

@@ -191,10 +191,10 @@ namespace WeltaVik.Osai
                                             Status = byte.Parse(x[3]),
                                             OffsetLength = short.Parse(x[4]),
                                             ResidualLife = byte.Parse(x[5]),
-                                            ResidualRevive = uint.Parse(x[6]),
-                                            OffsetId1 = ushort.Parse(x[7]),
-                                            OffsetId2 = ushort.Parse(x[8]),
-                                            OffsetId3 = ushort.Parse(x[9])
+                                            ResidualRevive = uint.Parse(x[9]),
+                                            OffsetId1 = ushort.Parse(x[6]),
+                                            OffsetId2 = ushort.Parse(x[7]),
+                                            OffsetId3 = ushort.Parse(x[8])
                                         }).ToList();
             }
             if (File.Exists(string.Format(tempPath, SHANKS_FILE_NAME)))

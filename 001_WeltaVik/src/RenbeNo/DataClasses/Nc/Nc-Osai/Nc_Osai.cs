@@ -74,7 +74,7 @@ namespace WeltaVik.Osai
             uint pErrClass;
             uint pErrCode;
             result = OpenNC.LogFSRemoveDir(NC_PROGRAM_UPLOAD_PATH, out pErrClass, out pErrCode);
-            if (!((result == 0) && (pErrClass != 6)) || pErrCode == 2)
+            if ((result == 0) && (pErrClass == 6) && pErrCode == 2)
             {
                 return DataStructures.FILE_NOT_FOUND_ERROR;
             }
