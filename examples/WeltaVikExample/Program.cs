@@ -35,6 +35,13 @@ namespace WeltaVikExample
                 case "s7":
                     // Nc_S7Net is an NcThermo, not an Nc: it has its own flow
                     return RunS7(ip, port);
+                case "osai":
+                    // the OPENcontrol web service of the CNC at http://ip:port (stand-in: stubs/OpenControlServer)
+                    nc = new WeltaVik.Osai.Nc_Osai(ip, port, 5000);
+                    memType = Nc.MEMORY_TYPE.Osai_MW;
+                    memTable = 0;
+                    memIndex = 100;
+                    break;
                 case "fanuc":
                     nc = new WeltaVik.Fanuc.Nc_Fanuc(ip, port, 5000);
                     memType = Nc.MEMORY_TYPE.Fanuc_R;
