@@ -482,6 +482,7 @@ namespace Tests
             Ok(nc.FILES_CopyProgram("//CNC_MEM/USER/PATH1/LONG", "//CNC_MEM/USER/PATH2/LONG", true));
             Assert.True(nc.FILES_CopyProgram("//CNC_MEM/USER/PATH1/SHORT", "//CNC_MEM/USER/PATH2/LONG", true).IsError());
             Ok(nc.FILES_CopyProgram("//CNC_MEM/USER/PATH1/SHORT", "//CNC_MEM/USER/PATH2/LONG", false));
+            Assert.Equal("Fanuc-Core-Error: data error", nc.FILES_CopyProgram("//CNC_MEM/USER/PATH1/NOPE_1", "//CNC_MEM/USER/PATH2/NOPE_2", false).localizationKey);
             Ok(nc.FILES_RGetFileInfo("//CNC_MEM/USER/PATH2/LONG", ref info));
             Assert.Equal("M30", info.Content[2]);
             Ok(nc.FILES_DeleteProgram("//CNC_MEM/USER/PATH2/", "LONG"));
@@ -587,7 +588,7 @@ namespace Tests
             {
                 plc.Write(R, 22608, 0x05, 0, 0, 0, 0x04, 0, 0, 0);     // NC soft keys 1 and 3 on, 3 clickable
                 plc.Write(R, 22930, 0x10, 0, 0, 0, 0x20, 0, 0, 0);     // counters 0 and 1
-                plc.Write(R, 22998, 0x02);                             // counter 2 resettable
+                plc.Write(R, 22998, 0x02, 0x02);                       // counters 2 and 10 resettable
                 plc.Write(R, 22573, 0x01, 0, 0x01, 0);                 // power on active and clickable
                 plc.Write(R, 22607, 0x80 + 40);                        // axis reset at 40%
                 plc.Write(R, 20005, 0x81);                             // functions 1 and 8
@@ -600,11 +601,12 @@ namespace Tests
                 Ok(nc.PLC_WRefreshAllMessages());
                 Ok(nc.PLC_RMachineCounters(ref counters));
                 Ok(nc.PLC_WResetMachineCounters(2));
+                Ok(nc.PLC_WResetMachineCounters(10));
                 Ok(nc.PLC_RPowerOnData(ref powerOn));
                 Ok(nc.PLC_WPowerOnData(1, true));
                 Ok(nc.PLC_RAxesResetData(ref axisReset));
                 Ok(nc.PLC_RFunctionAccess(ref functions));
-                Assert.Equal(new[] { 1, 2, 3, 29 }, plc.Strobes.OrderBy(id => id));   // power on 1, counter 2, soft keys 3 and 29
+                Assert.Equal(new[] { 1, 2, 3, 10, 29 }, plc.Strobes.OrderBy(id => id));   // power on 1, counters 2 and 10, soft keys 3 and 29
             }
             Assert.Equal(new[] { true, false, true }, keys.Take(3).Select(k => k.Value));
             Assert.True(keys[2].Active);

@@ -232,7 +232,7 @@ namespace Tests
             Write(604, 2944, new byte[64]);
             for (uint i = 0; i < 16; i += 5)
                 Write(604, 2944 + 4 * (int)i, DWord.ToByteArray(1000 * i + 7));
-            Write(604, 3008, 0x02);         // only counter 2 can be reset
+            Write(604, 3008, 0x02, 0x04);   // only counters 2 and 11 can be reset
 
             List<CounterModel> counters = new List<CounterModel>();
             Ok(nc.PLC_RMachineCounters(ref counters));
@@ -241,6 +241,9 @@ namespace Tests
 
             Task<bool> plc = AnswerStrobe(604, 3012, 3010, 1);
             Ok(nc.PLC_WResetMachineCounters(2));
+            Assert.True(await plc);
+            plc = AnswerStrobe(604, 3013, 3011, 2);
+            Ok(nc.PLC_WResetMachineCounters(11));
             Assert.True(await plc);
             Expect(FUNCTION_NOT_ALLOWED_ERROR, nc.PLC_WResetMachineCounters(3));
         }

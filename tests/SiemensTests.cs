@@ -355,6 +355,14 @@ namespace Tests
             Assert.Equal(NO_ERROR, nc.AXES_RSelectedAxis(ref selected));
             Assert.Equal(3, selected);
 
+            Assert.Equal(NO_ERROR, nc.AXES_RAxesNames(2, ref axes));
+            Assert.Equal(new[] { "Z2" }, axes.Select(x => x.Name));
+            Set("/Nck/MachineAxis/actToolBasePos[u2,4]", 7d);
+            Set("DB258.DBX2582.2", false);
+            Set("DB258.DBX2586.2", true);       // the TCU selects process 2
+            Assert.Equal(NO_ERROR, nc.AXES_RMachinePosition(2, ref machine));
+            Assert.Equal("4", machine.Keys.Single());
+
             File.Delete(AxesFile);
             Assert.True(nc.AXES_RAxesNames(1, ref axes).IsError());
         }
@@ -400,6 +408,17 @@ namespace Tests
             real = 0;
             Assert.Equal(NO_ERROR, nc.MEM_RWDouble(false, 0, Nc.MEMORY_TYPE.Siemens_DB, 100, 20, ref real));
             Assert.Equal(2.5, real);
+
+            int integer = -5;
+            List<int> integers = new List<int> { 1, -100000 };
+            Assert.Equal(NO_ERROR, nc.MEM_RWInteger(true, 0, Nc.MEMORY_TYPE.Siemens_DB, 120, 0, ref integer));
+            Assert.Equal(NO_ERROR, nc.MEM_RWIntegerList(true, 0, Nc.MEMORY_TYPE.Siemens_DB, 120, 4, 2, ref integers));
+            integer = 0;
+            integers = new List<int>();
+            Assert.Equal(NO_ERROR, nc.MEM_RWInteger(false, 0, Nc.MEMORY_TYPE.Siemens_DB, 120, 0, ref integer));
+            Assert.Equal(NO_ERROR, nc.MEM_RWIntegerList(false, 0, Nc.MEMORY_TYPE.Siemens_DB, 120, 4, 2, ref integers));
+            Assert.Equal(-5, integer);
+            Assert.Equal(new[] { 1, -100000 }, integers);
         }
 
         [Fact]
@@ -728,18 +747,18 @@ namespace Tests
                 new ScadaObjectModel { Address = "200.20", MemType = SCADA_MEM_TYPE.INT }
             };
 
-            Assert.Equal(NO_ERROR, nc.PLC_WScadaValue("200.10", SCADA_MEM_TYPE.WORD, 1234));
+            Assert.Equal(NO_ERROR, nc.PLC_WScadaValue("200.10", SCADA_MEM_TYPE.WORD, -321));
             Assert.Equal(NO_ERROR, nc.PLC_WScadaValue("200.12", SCADA_MEM_TYPE.REAL, 21.75));
             Assert.Equal(NO_ERROR, nc.PLC_WScadaValue("200.16.3", SCADA_MEM_TYPE.BOOL, true));
-            Assert.Equal(NO_ERROR, nc.PLC_WScadaValue("200.20", SCADA_MEM_TYPE.INT, 100000));
+            Assert.Equal(NO_ERROR, nc.PLC_WScadaValue("200.20", SCADA_MEM_TYPE.INT, -77777));
             Assert.Equal(NO_ERROR, nc.PLC_RScadaValue("200.10", SCADA_MEM_TYPE.WORD, ref word));
             Assert.Equal(NO_ERROR, nc.PLC_RScadaValue("200.12", SCADA_MEM_TYPE.REAL, ref real));
             Assert.Equal(NO_ERROR, nc.PLC_RScadaValue("200.16.3", SCADA_MEM_TYPE.BOOL, ref bit));
             Assert.Equal(NO_ERROR, nc.PLC_RScadaValue("200.20", SCADA_MEM_TYPE.INT, ref integer));
-            Assert.Equal(new object[] { (short)1234, 21.75, true, 100000 }, new[] { word, real, bit, integer });
+            Assert.Equal(new object[] { (short)-321, 21.75, true, -77777 }, new[] { word, real, bit, integer });
 
             Assert.Equal(NO_ERROR, nc.PLC_RScadaSiemens(ref objects));
-            Assert.Equal(new object[] { (short)1234, 21.75, true, true, 100000 }, objects.Select(x => x.Value));
+            Assert.Equal(new object[] { (short)-321, 21.75, true, true, -77777 }, objects.Select(x => x.Value));
             Assert.Equal(TALDAREN_ERROR_CODES.INCORRECT_PARAMETERS, nc.PLC_RScadaValue("200", SCADA_MEM_TYPE.WORD, ref word).errorCode);
         }
 

@@ -635,7 +635,7 @@ namespace WeltaVik.Fanuc
         {
 
             bool isResettable = false;
-            TaldarenError retVal = MEM_RWBoolean(false, 0, COUNTER_IS_RESETTABLE.MemType, COUNTER_IS_RESETTABLE.Address, (int)counter - 1, ref isResettable);
+            TaldarenError retVal = MEM_RWBoolean(false, 0, COUNTER_IS_RESETTABLE.MemType, COUNTER_IS_RESETTABLE.Address + ((int)counter - 1) / 8, ((int)counter - 1) % 8, ref isResettable);
             if (retVal.IsError())
                 return retVal;
 

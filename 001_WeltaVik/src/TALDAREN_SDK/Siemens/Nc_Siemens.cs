@@ -219,10 +219,10 @@ namespace WeltaVik.Siemens
                                     objects[i].Value = Convert.ToByte(items[i - itemCounter].Value);
                                     break;
                                 case SCADA_MEM_TYPE.INT:
-                                    objects[i].Value = Convert.ToInt32(items[i - itemCounter].Value);
+                                    objects[i].Value = (Int32)(UInt32)items[i - itemCounter].Value;
                                     break;
                                 case SCADA_MEM_TYPE.WORD:
-                                    objects[i].Value = Convert.ToInt16(items[i - itemCounter].Value);
+                                    objects[i].Value = (Int16)(UInt32)items[i - itemCounter].Value;
                                     break;
                                 case SCADA_MEM_TYPE.REAL:
                                     Byte[] data = BitConverter.GetBytes((UInt32)(object)items[i - itemCounter].Value);
@@ -255,8 +255,8 @@ namespace WeltaVik.Siemens
                 {
                     if (memType == SCADA_MEM_TYPE.INT)
                     {
-                        Int32 OutVal = Convert.ToInt32(value);
-                        ret = MEM_RWInteger(true, 0, Nc.MEMORY_TYPE.Siemens_DB, Convert.ToInt32(MemData[0]), Convert.ToInt32(MemData[1]), ref OutVal);
+                        UInt32 OutVal = (UInt32)Convert.ToInt32(value);
+                        ret = MEM_RWDWord(true, 0, Nc.MEMORY_TYPE.Siemens_DB, Convert.ToInt32(MemData[0]), Convert.ToInt32(MemData[1]), ref OutVal);
                     }
                     else if (memType == SCADA_MEM_TYPE.WORD)
                     {
@@ -446,8 +446,8 @@ namespace WeltaVik.Siemens
             TaldarenError ret = MEM_RWWord(true, 0, MEMORY_ADDRESS.CANDY_MEM.MemType, MEMORY_ADDRESS.CANDY_MEM.Address, MEMORY_ADDRESS.CANDY_MEM.SubAddress, ref wordValue);
             if (ret.IsError()) return ret;
 
-            Int32 dWordValue = (Int32)((value & 281474976645120) >> 16);
-            ret = MEM_RWInteger(true, 0, MEMORY_ADDRESS.CANDY_MEM.MemType, MEMORY_ADDRESS.CANDY_MEM.Address, MEMORY_ADDRESS.CANDY_MEM.SubAddress + 2, ref dWordValue);
+            UInt32 dWordValue = (UInt32)((value & 281474976645120) >> 16);
+            ret = MEM_RWDWord(true, 0, MEMORY_ADDRESS.CANDY_MEM.MemType, MEMORY_ADDRESS.CANDY_MEM.Address, MEMORY_ADDRESS.CANDY_MEM.SubAddress + 2, ref dWordValue);
             if (ret.IsError()) return ret;
 
             Int64 candyRes = 0;

@@ -468,6 +468,7 @@ namespace WeltaVik.Fanuc
                         code = Focas1.cnc_pdf_copy(nLibHandle[0], partProgramPath, newPartProgramPath);
                         return ErrorHandler(code);
                     }
+                    return GetNcError(code);
                 }
                 else if (code != Focas1.EW_OK)
                 {

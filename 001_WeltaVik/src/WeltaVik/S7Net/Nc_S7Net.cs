@@ -713,7 +713,7 @@ namespace WeltaVik.S7Net
                 false, false,
                 0, MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.MemType,
                 MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.Address,
-                MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.SubAddress, (int)counter - 1,
+                MEMORY_ADDRESS.COUNTER_IS_RESETTABLE.SubAddress + ((int)counter - 1) / 8, ((int)counter - 1) % 8,
                 ref tmp);
             if (cerror.IsError()) return cerror;
             if (!tmp) return Models.DataStructures.FUNCTION_NOT_ALLOWED_ERROR;

@@ -145,7 +145,7 @@ namespace WeltaVik.Siemens
                 var item = new Item(MemBufferPath);
                 if (bWrite)
                 {
-                    item.Value = Value.ToArray();
+                    item.Value = ChangeIntListEndianess(Value).ToArray();
                     dataSvc.Write(item);
                 }
                 else

@@ -257,20 +257,18 @@ namespace WeltaVik.Siemens
             if (err.IsError()) return err;
 
             List<AxisModel> tmpAxesData = new List<AxisModel>();
+            List<AxisModel> channelAxes = new List<AxisModel>();
             Item[] items = new Item[(MAX_AXES_FOR_PROCESS) * 3];
             try
             {
-                if (AxesData.Count == 0)
-                {
-                    XDocument doc = XDocument.Load(AXES_FILE_PATH);
-                    tmpAxesData = doc.Root.Elements().
-                        Select(x => new AxisModel
-                        {
-                            Id = Convert.ToInt32(x.Attribute("id").Value), //Axis ID
-                            Name = x.Value, //Axis Name
-                            IsSelectable = false //Initially we have the axis not selectable until we read memory
-                        }).Where(x => x.Id != 0).ToList();
-                }
+                XDocument doc = XDocument.Load(AXES_FILE_PATH);
+                tmpAxesData = doc.Root.Elements().
+                    Select(x => new AxisModel
+                    {
+                        Id = Convert.ToInt32(x.Attribute("id").Value), //Axis ID
+                        Name = x.Value, //Axis Name
+                        IsSelectable = false //Initially we have the axis not selectable until we read memory
+                    }).Where(x => x.Id != 0).ToList();
 
                 DataSvc ds = new DataSvc();
                 bool[] axActive = new bool[MAX_AXES_FOR_PROCESS];
@@ -292,7 +290,7 @@ namespace WeltaVik.Siemens
                         if (axM != null)
                         {
                             axM.Type = (AXIS_TYPE)Convert.ToInt32(items[i + (MAX_AXES_FOR_PROCESS * 2)].Value);
-                            AxesData.Add(axM);
+                            channelAxes.Add(axM);
                         }
                     }
                 }
@@ -300,7 +298,7 @@ namespace WeltaVik.Siemens
                 List<byte> ids = new List<byte>();
                 err = MEM_RWByteList(false, 0, MEMORY_ADDRESS.AXES_BUTTON_VISIBLE.MemType, MEMORY_ADDRESS.AXES_BUTTON_VISIBLE.Address, MEMORY_ADDRESS.AXES_BUTTON_VISIBLE.SubAddress, 0, MEMORY_ADDRESS.AXES_BUTTON_VISIBLE.Size, ref ids);
                 if (err.IsError()) return err;
-                axesData = AxesData.Where(x => ids.Contains((byte)x.Id)).ToList();
+                axesData = channelAxes.Where(x => ids.Contains((byte)x.Id)).ToList();
 
                 foreach (AxisModel ax in axesData)
                 {
