@@ -12,6 +12,11 @@ namespace TordeTix.SDK.UIComposition
     {
         private static readonly Dictionary<string, List<FrameworkElement>> _regions = new Dictionary<string, List<FrameworkElement>>();
 
+        /// <summary>
+        /// Raised when the view in front of a region changes (null when the region is left empty): the host puts it into the region.
+        /// </summary>
+        public static event ShowInRegion ShowInRegion;
+
         public static IEnumerable<string> Areas
         {
             get { return _regions.Keys.ToList(); }
@@ -27,6 +32,7 @@ namespace TordeTix.SDK.UIComposition
 
             views.Remove(element);
             views.Add(element);
+            ShowInRegion?.Invoke(region, element);
             return true;
         }
 
@@ -42,20 +48,24 @@ namespace TordeTix.SDK.UIComposition
                 _regions.Add(region, views);
             }
             views.Add(view);
+            ShowInRegion?.Invoke(region, view);
         }
 
         public static void Remove(FrameworkElement view, string region)
         {
             List<FrameworkElement> views;
-            if (view != null && _regions.TryGetValue(region, out views))
-                views.Remove(view);
+            if (view != null && _regions.TryGetValue(region, out views) && views.Remove(view))
+                ShowInRegion?.Invoke(region, views.LastOrDefault());
         }
 
         public static void Clear(string region)
         {
             List<FrameworkElement> views;
             if (_regions.TryGetValue(region, out views))
+            {
                 views.Clear();
+                ShowInRegion?.Invoke(region, null);
+            }
         }
     }
 }
