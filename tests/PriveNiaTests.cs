@@ -251,9 +251,9 @@ namespace Tests
             byte[] data = Enumerable.Range(0, 3000).Select(i => (byte)(i % 256)).ToArray();
             File.WriteAllBytes(file, data);
 
-            var named = (FilePayload)(await client.TryUpLoadFile(CancellationToken.None, null, file, "Backup.zip")).Payload;
+            var named = (FilePayload)(await client.TryUpLoadFile(CancellationToken.None, null, file, "Backup PRESS-07.zip")).Payload;
             Assert.Equal("Upload Done!", named.Message);
-            Assert.Equal("Backup.zip", named.uploadResults.result.filename);
+            Assert.Equal("Backup PRESS-07.zip", named.uploadResults.result.filename);
             Assert.Equal(data, new WebClient().DownloadData(named.uploadResults.result.link));
             var unnamed = (FilePayload)(await client.TryUpLoadFile(CancellationToken.None, null, file)).Payload;
             Assert.Equal("Backup_M001.zip", unnamed.uploadResults.result.filename);

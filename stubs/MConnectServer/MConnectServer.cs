@@ -108,7 +108,7 @@ namespace MConnectServer
 
         private object Route(HttpListenerRequest req, ref int status)
         {
-            string[] seg = req.Url.AbsolutePath.Trim('/').Split('/');
+            string[] seg = Uri.UnescapeDataString(req.Url.AbsolutePath).Trim('/').Split('/');
             string path = string.Join("/", seg);
             string verb = req.HttpMethod;
             byte[] raw;
@@ -267,7 +267,7 @@ namespace MConnectServer
                 string content = part.Substring(headEnd + 4, part.Length - headEnd - 4 - 2); // less the CRLF before the boundary
                 string key = $"{backups.Count + 1}/{fileName.Groups[1].Value}";
                 backups[key] = Encoding.GetEncoding("ISO-8859-1").GetBytes(content);
-                return new { success = true, key, link = Url + "storage-api/backups/" + key, expiry = "2 days", error = "" };
+                return new { success = true, key, link = Url + "storage-api/backups/" + string.Join("/", key.Split('/').Select(Uri.EscapeDataString)), expiry = "2 days", error = "" };
             }
             return new { success = false, key = "", link = "", expiry = "", error = "No file in the upload" };
         }
