@@ -54,11 +54,11 @@ namespace DRATELOR.Siemens
                             RevolverBackup = RevolverBackup > newMagazineTool.PositionId ? RevolverBackup - mag.MaxPositions : RevolverBackup;
                         }
                         double diff = RevolverPosition - (ToolTableData[toolIndex].LeftSize / 2d);
-                        double val = newMagazineTool.PositionId + ((TM as SiemensToolModel).RightSize / 2d);
+                        double val = newMagazineTool.PositionId + (((TM as SiemensToolModel)?.RightSize ?? (TM as ShankModel).RightSize) / 2d);
                         if (diff < val)
                             return MAGAZINE_POSITION_OCCUPIED_ERROR;
                         double valback = RevolverBackup + (ToolTableData[toolIndex].RightSize / 2d);
-                        double diffback = newMagazineTool.PositionId - ((TM as SiemensToolModel).LeftSize / 2d);
+                        double diffback = newMagazineTool.PositionId - (((TM as SiemensToolModel)?.LeftSize ?? (TM as ShankModel).LeftSize) / 2d);
                         if (valback > diffback)
                             return MAGAZINE_POSITION_OCCUPIED_ERROR;
                     }
