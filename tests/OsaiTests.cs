@@ -505,6 +505,7 @@ namespace Tests
             Assert.False(nc.PLC_RMachineCounters(ref counters).IsError());
             Assert.False(nc.PLC_RWorkedTimeMachine(ref worked).IsError());
             Assert.Equal(new uint[] { 15, 70000 }, counters.Take(2).Select(c => c.Value));
+            Assert.Equal(new uint[] { 1, 2 }, counters.Take(2).Select(c => c.Id));
             Assert.Equal(321u, worked);
 
             // the watchdog bit the PLC has not reset yet

@@ -658,7 +658,7 @@ namespace WeltaVik.Osai
             if (err.IsError())
                 return err;
 
-            i = 0;
+            i = 1;
             counters = words.Select(x => new CounterModel { Id = i++, Value = (uint)x }).ToList();
 
             return NO_ERROR;
