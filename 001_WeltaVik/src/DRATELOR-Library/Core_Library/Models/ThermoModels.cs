@@ -1,6 +1,7 @@
 using S7.Net.Types;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace WeltaVik.Models
 {
@@ -159,7 +160,7 @@ namespace WeltaVik.Models
                 {
                     return false;
                 }
-                else if (PrecedingId != moduleBlock.PrecedingId)
+                else if (!ReferenceEquals(PrecedingId, moduleBlock.PrecedingId) && (PrecedingId == null || moduleBlock.PrecedingId == null || !PrecedingId.SequenceEqual(moduleBlock.PrecedingId)))
                 {
                     return false;
                 }
