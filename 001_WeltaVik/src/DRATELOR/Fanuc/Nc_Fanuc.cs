@@ -60,6 +60,9 @@ namespace DRATELOR.Fanuc
         {
             short lres;
 
+            if (!this.Connected)
+                NC_Disconnect();
+
             // Connect to all available paths of Fanuc
             lres = Focas1.cnc_allclibhndl3(this.Ip, (ushort)this.Port, this.TimeOut, out ushort lHandle);
             if (lres != (short)Focas1.focas_ret.EW_OK) return GetNcError(lres);
@@ -96,9 +99,10 @@ namespace DRATELOR.Fanuc
         public override TaldarenError NC_Disconnect()
         {
             // Close any active handle
-            if (this.Connected)
+            if (this.Connected || nLibHandle.Count > 0)
             {
                 foreach (ushort i in nLibHandle) Focas1.cnc_freelibhndl(i);
+                nLibHandle.Clear();
                 this.Connected = false;
             }
 
@@ -409,7 +413,7 @@ namespace DRATELOR.Fanuc
             int lLines;
             ushort lNumber = 256;
             short lStartPos = 1;
-            char[] lLinesInfo = new char[255];
+            char[] lLinesInfo = new char[256];
 
             // To get process lines of PATH(not global)
             short lCncHandleIndex = GetHandleIndexFromPath(ProcNumber);
@@ -842,22 +846,22 @@ namespace DRATELOR.Fanuc
 
         public override TaldarenError MEM_RWWord(Boolean bWrite, Int32 Process, Nc.MEMORY_TYPE MemType, Int32 MemTable, Int32 MemIndex, ref UInt16 Value)
         {
-            return this.MEM_RWWord(bWrite, Process, MemType, MemIndex, MemIndex, ref Value);
+            return this.MEM_RWWord(bWrite, Process, MemType, MemIndex, ref Value);
         }
 
         public override TaldarenError MEM_RWShort(Boolean bWrite, Int32 Process, Nc.MEMORY_TYPE MemType, Int32 MemTable, Int32 MemIndex, ref Int16 Value)
         {
-            return this.MEM_RWShort(bWrite, Process, MemType, MemIndex, MemIndex, ref Value);
+            return this.MEM_RWShort(bWrite, Process, MemType, MemIndex, ref Value);
         }
 
         public override TaldarenError MEM_RWDWord(Boolean bWrite, Int32 Process, Nc.MEMORY_TYPE MemType, Int32 MemTable, Int32 MemIndex, ref UInt32 Value)
         {
-            return this.MEM_RWDWord(bWrite, Process, MemType, MemIndex, MemIndex, ref Value);
+            return this.MEM_RWDWord(bWrite, Process, MemType, MemIndex, ref Value);
         }
 
         public override TaldarenError MEM_RWInteger(Boolean bWrite, Int32 Process, Nc.MEMORY_TYPE MemType, Int32 MemTable, Int32 MemIndex, ref Int32 Value)
         {
-            return this.MEM_RWInteger(bWrite, Process, MemType, MemIndex, MemIndex, ref Value);
+            return this.MEM_RWInteger(bWrite, Process, MemType, MemIndex, ref Value);
         }
 
         public override TaldarenError MEM_RWByteList(Boolean bWrite, Int32 Process, Nc.MEMORY_TYPE MemType, Int32 MemTable, Int32 MemIndex, Int32 MemByteStart, Int32 Number, ref List<Byte> Value)
@@ -1317,7 +1321,7 @@ namespace DRATELOR.Fanuc
             {
                 // try to copy
                 lres = Focas1.cnc_pdf_copy(nLibHandle[0], partProgramPath, newPartProgramPath);
-                ErrorHandler(lres);
+                return ErrorHandler(lres);
             }
             else
             {
@@ -1333,8 +1337,9 @@ namespace DRATELOR.Fanuc
                         // try to remove previous copy and copy
                         FILES_DeleteProgram(newPartProgramPath, "");
                         lres = Focas1.cnc_pdf_copy(nLibHandle[0], partProgramPath, newPartProgramPath);
-                        ErrorHandler(lres);
+                        return ErrorHandler(lres);
                     }
+                    else return GetNcError(lres);
                 }
                 else if (lres != (short)Focas1.focas_ret.EW_OK) return GetNcError(lres);
             }
@@ -1351,7 +1356,8 @@ namespace DRATELOR.Fanuc
             if (err.IsError()) return err;
 
             lres = Focas1.cnc_pdf_del(nLibHandle[0], partProgramPath + partProgramName);
-            ErrorHandler(lres);
+            err = ErrorHandler(lres);
+            if (err.IsError()) return err;
 
             return NO_ERROR;
         }
@@ -1933,15 +1939,27 @@ namespace DRATELOR.Fanuc
             if (err.IsError()) return err;
 
             lres = Focas1.cnc_dwnstart4(nLibHandle[0], 0, partProgramPath);
-            ErrorHandler(lres);
+            err = ErrorHandler(lres);
+            if (err.IsError()) return err;
 
             Thread.Sleep(1000);
-            int lLength = partProgramContent.Length;
-            lres = Focas1.cnc_download4(nLibHandle[0], ref lLength, partProgramContent);
-            ErrorHandler(lres);
+            int lSent = 0;
+            while (lSent < partProgramContent.Length)
+            {
+                int lLength = partProgramContent.Length - lSent;
+                lres = Focas1.cnc_download4(nLibHandle[0], ref lLength, partProgramContent.Substring(lSent));
+                if (lres == (short)Focas1.focas_ret.EW_BUFFER) continue;
+                if (lres != (short)Focas1.focas_ret.EW_OK)
+                {
+                    Focas1.cnc_dwnend4(nLibHandle[0]);
+                    return GetNcError(lres);
+                }
+                lSent += lLength;
+            }
 
             lres = Focas1.cnc_dwnend4(nLibHandle[0]);
-            ErrorHandler(lres);
+            err = ErrorHandler(lres);
+            if (err.IsError()) return err;
 
             return NO_ERROR;
         }
@@ -1962,7 +1980,8 @@ namespace DRATELOR.Fanuc
             short lres;
 
             lres = Focas1.cnc_upstart4(nLibHandle[0], 0, partProgramPath);
-            ErrorHandler(lres);
+            err = ErrorHandler(lres);
+            if (err.IsError()) return err;
 
             //read the program;
             do
