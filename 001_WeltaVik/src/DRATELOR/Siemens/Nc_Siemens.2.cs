@@ -16,10 +16,10 @@ namespace DRATELOR.Siemens
         private SiemensToolModel CreateToolFromId(int toolId, string[] toolsStrings) {
             SiemensEdgesConfiguration edges = new SiemensEdgesConfiguration();
 
-            var toolTP8 = toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_TP8[" + toolId));
+            var toolTP8 = toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_TP8[" + toolId + "]"));
             if (toolTP8 == null) return null;
             int magazineType = Convert.ToInt32(toolTP8.Split('=').LastOrDefault());
-            int magazinePositionType = Convert.ToInt32(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_DP25[" + toolId)).Split('=').LastOrDefault());
+            int magazinePositionType = Convert.ToInt32(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_DP25[" + toolId + ",")).Split('=').LastOrDefault());
 
             ROTATION rotation = ROTATION.NONE;
             if (GetBitValue(magazinePositionType, 9)) rotation = ROTATION.CLOCKWHISE;
@@ -28,27 +28,27 @@ namespace DRATELOR.Siemens
           SiemensToolModel newTopLevelTool = new SiemensToolModel
             {
                 Id = toolId,
-                ChildId = Convert.ToInt32(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP1[" + toolId)).Split('=').LastOrDefault()),
-                FamilyName = toolsStrings.FirstOrDefault(x => x.Contains("$TC_TP2[" + toolId)).Split('=').LastOrDefault().Replace("\"", ""),
+                ChildId = Convert.ToInt32(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP1[" + toolId + "]")).Split('=').LastOrDefault()),
+                FamilyName = toolsStrings.FirstOrDefault(x => x.Contains("$TC_TP2[" + toolId + "]")).Split('=').LastOrDefault().Replace("\"", ""),
                 LeftSize =
-                    Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_TP3[" + toolId)).Split('=')
+                    Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_TP3[" + toolId + "]")).Split('=')
                         .LastOrDefault()),
                 RightSize =
-                    Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_TP4[" + toolId)).Split('=')
+                    Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_TP4[" + toolId + "]")).Split('=')
                         .LastOrDefault()),
                 MagazinePositionType =
-                    Convert.ToByte(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP7[" + toolId)).Split('=')
+                    Convert.ToByte(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP7[" + toolId + "]")).Split('=')
                         .LastOrDefault()),
                 Rotation = rotation,
                 MaxSpeed =
                     Convert.ToDouble(
-                        toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP_MAX_VELO[" + toolId)).Split('=')
+                        toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP_MAX_VELO[" + toolId + "]")).Split('=')
                             .LastOrDefault(), numberFormat),
                 MaxAcceleration =
                     Convert.ToDouble(
-                        toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP_MAX_ACC[" + toolId)).Split('=')
+                        toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP_MAX_ACC[" + toolId + "]")).Split('=')
                             .LastOrDefault(), numberFormat),
-                LifeType = (SIEMENS_LIFE_TYPE)Convert.ToInt32(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP9[" + toolId)).Split('=').LastOrDefault()),
+                LifeType = (SIEMENS_LIFE_TYPE)Convert.ToInt32(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_TP9[" + toolId + "]")).Split('=').LastOrDefault()),
                 Cooling1 = GetBitValue(magazinePositionType, 11),
                 Cooling2 = GetBitValue(magazinePositionType, 12),
                 IsActive = GetBitValue(magazineType, 1),
@@ -87,18 +87,18 @@ namespace DRATELOR.Siemens
         private ShankModel CreateMultitoolFromId(int multitoolId, string[] toolsStrings)
         {
             SiemensEdgesConfiguration edges = new SiemensEdgesConfiguration();
-            var toolTP8 = toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP8[" + multitoolId));
+            var toolTP8 = toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP8[" + multitoolId + "]"));
             if (toolTP8 == null) return null;
             int magazineType = Convert.ToInt32(toolTP8.Split('=').LastOrDefault());
             ShankModel symbolData = MultitoolsData.Where(x => x.Id == multitoolId).FirstOrDefault();
             ShankModel newTopLevelTool = new ShankModel
             {
                 Id = multitoolId,
-                Name = toolsStrings.FirstOrDefault(x => x.Contains("$TC_MTP2[" + multitoolId)).Split('=').LastOrDefault().Replace("\"", ""),
-                LeftSize = Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP3[" + multitoolId)).Split('=').LastOrDefault()),
-                RightSize = Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP4[" + multitoolId)).Split('=').LastOrDefault()),
-                MagazinePositionType = Convert.ToByte(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_MTP7[" + multitoolId)).Split('=').LastOrDefault()),
-                MaxChilds = Convert.ToInt32(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_MTPN[" + multitoolId)).Split('=').LastOrDefault()),
+                Name = toolsStrings.FirstOrDefault(x => x.Contains("$TC_MTP2[" + multitoolId + "]")).Split('=').LastOrDefault().Replace("\"", ""),
+                LeftSize = Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP3[" + multitoolId + "]")).Split('=').LastOrDefault()),
+                RightSize = Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP4[" + multitoolId + "]")).Split('=').LastOrDefault()),
+                MagazinePositionType = Convert.ToByte(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_MTP7[" + multitoolId + "]")).Split('=').LastOrDefault()),
+                MaxChilds = Convert.ToInt32(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_MTPN[" + multitoolId + "]")).Split('=').LastOrDefault()),
                 IsEnabled = GetBitValue(magazineType, 2),
                 IsInhibited = GetBitValue(magazineType, 3),
                 InChangeTool = GetBitValue(magazineType, 6),
@@ -255,6 +255,16 @@ namespace DRATELOR.Siemens
                             mSvc.Read(item);
                             locMagazine = Convert.ToInt32(item.Value);
                             item = new Item() { Path = string.Format("/Tool/Data/toolInPlace[{0}]", toolInfo.tNo) };
+                            mSvc.Read(item);
+                            locPosition = Convert.ToInt32(item.Value);
+                        }
+                        else if (tool_multi is ShankModel)
+                        {
+                            DataSvc mSvc = new DataSvc();
+                            Item item = new Item() { Path = string.Format("/Tool/MT/multitoolInMag[{0}]", (int)toolInfo.tNo) };
+                            mSvc.Read(item);
+                            locMagazine = Convert.ToInt32(item.Value);
+                            item = new Item() { Path = string.Format("/Tool/MT/multitoolInPlace[{0}]", (int)toolInfo.tNo) };
                             mSvc.Read(item);
                             locPosition = Convert.ToInt32(item.Value);
                         }
