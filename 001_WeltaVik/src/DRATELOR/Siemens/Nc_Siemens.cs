@@ -101,10 +101,12 @@ namespace DRATELOR.Siemens
             TaldarenError error = CheckConnection();
             if (error.IsError()) return error;
 
-            if (ToolTableData.Count == MAX_TOOL_NUMER) return TaldarenError.MAX_TOOL_REACHED_ERROR;
+            int toolId = tool.Id;
+            bool isExistingTool = ToolTableData.Any(x => x.Id == toolId);
+            if (!isExistingTool && ToolTableData.Count == MAX_TOOL_NUMER) return TaldarenError.MAX_TOOL_REACHED_ERROR;
 
             string family = tool.FamilyName;
-            int familyCount = ToolTableData.Where(x => x.FamilyName == family).Count();
+            int familyCount = ToolTableData.Where(x => x.FamilyName == family && x.Id != toolId).Count();
             if (familyCount >= MAX_TOOLS_PER_FAMILY)
                 return TaldarenError.MAX_FAMILY_REACHED_ERROR;
 
@@ -351,8 +353,8 @@ namespace DRATELOR.Siemens
                     switch (tool.LifeType)
                     {
                         case SIEMENS_LIFE_TYPE.TIME:
-                            items.Add(new Item { Path = $"/Tool/Supervision/data[c{tool.Id}, {lifeStart + 1}]", Value = edge.PreAlmLife });
-                            items.Add(new Item { Path = $"/Tool/Supervision/data[c{tool.Id}, {lifeStart + 2}]", Value = edge.NominalLife });
+                            items.Add(new Item { Path = $"/Tool/Supervision/data[c{tool.Id}, {lifeStart + 2}]", Value = edge.PreAlmLife });
+                            items.Add(new Item { Path = $"/Tool/Supervision/data[c{tool.Id}, {lifeStart + 1}]", Value = edge.NominalLife });
                             items.Add(new Item { Path = $"/Tool/Supervision/data[c{tool.Id}, {lifeStart + 5}]", Value = edge.ResidualLife });
                             break;
                         case SIEMENS_LIFE_TYPE.COUNT:
