@@ -75,7 +75,7 @@ namespace WeltaVik.Fanuc
 
             short numeroBlocco = 0;
             int blockN;
-            ushort lunghBlocco = 256;
+            ushort lunghBlocco = 255;
             short numBlocchi = 1;
             char[] blocchiProgramma = new char[255]; // perchè ogni blocco vale 255 caratteri
 
@@ -250,7 +250,7 @@ namespace WeltaVik.Fanuc
             short activeOffsetID = 0;
 
             if (gCodeData.gcd0.code != "")
-                origin = Convert.ToInt16(gCodeData.gcd0.code.TrimStart('G'));
+                short.TryParse(gCodeData.gcd0.code.TrimStart('G'), out origin);
 
             error = Focas1.cnc_rdgcode(nLibHandle[processId - 1], 7, 1, ref blocchi, gCodeData);
             if (error != 0) return GetNcError(error);
@@ -265,7 +265,7 @@ namespace WeltaVik.Fanuc
 
             Focas1.OPMSG3 message = new Focas1.OPMSG3();
             short Mess_Number = 5;
-            error = Focas1.cnc_rdopmsg3(nLibHandle[0], -1, ref Mess_Number, message);
+            error = Focas1.cnc_rdopmsg3(nLibHandle[processId - 1], -1, ref Mess_Number, message);
 
             if (error != 0) return GetNcError(error);
 
@@ -293,14 +293,14 @@ namespace WeltaVik.Fanuc
             if (workOverride != 0)
                 workOverride = (byte)(((workOverride - 256) + 1) * -1);
 
-            taldaren = MEM_RWByte(false, 0, MEMORY_TYPE.Fanuc_G, 0x60, 0, ref feedOverride);
+            taldaren = MEM_RWByte(false, 0, MEMORY_TYPE.Fanuc_G, (processId - 1) * 1000 + 0x60, 0, ref feedOverride);
             if (taldaren.IsError()) return taldaren;
             if (feedOverride != 0)
                 feedOverride = (byte)(((feedOverride - 256) + 1) * -1);
 
 
             Focas1.ODBACT ncFeedOverride = new Focas1.ODBACT();
-            error = Focas1.cnc_actf(nLibHandle[0], ncFeedOverride);
+            error = Focas1.cnc_actf(nLibHandle[processId - 1], ncFeedOverride);
             if (error != 0) return GetNcError(error);
 
 
