@@ -320,6 +320,10 @@ namespace Tests
 
             Assert.Equal(new object[] { (short)2, (short)54, (byte)80, (byte)100, 1500d, 80d }, new object[] { data.ActiveOffsetId, data.Origin, data.WorkOverride, data.RapidOverride, data.FeedOverride, data.OffsetData.Length });
             Assert.Equal(TALDAREN_ERROR_CODES.FUNCTION_NOT_ALLOWED, nc.PROC_RSelectedProcessData(0, ref data).errorCode);
+            // the origin follows the frame index (G54), whatever the D number
+            Set("/Channel/State/actDNumber[u1,1]", 5);
+            Assert.Equal(NO_ERROR, nc.PROC_RSelectedProcessData(1, ref data));
+            Assert.Equal((short)54, data.Origin);
         }
 
         #endregion

@@ -36,7 +36,7 @@ namespace WeltaVik.Siemens
                 short origin = 0;
                 if (Convert.ToInt16(items[2].Value) > 0)
                 {
-                    if (Convert.ToInt16(items[1].Value) >= 5)
+                    if (Convert.ToInt16(items[2].Value) >= 5)
                         origin = (short)(Convert.ToInt16(items[2].Value) + 500);
                     else
                         origin = (short)(Convert.ToInt16(items[2].Value) + 53);
@@ -225,7 +225,9 @@ namespace WeltaVik.Siemens
         {
             Dictionary<string, double> axes = new Dictionary<string, double>();
             List<AxisModel> axesList = new List<AxisModel>();
-            AXES_RAxesNames(channel, ref axesList);
+            TaldarenError err = AXES_RAxesNames(channel, ref axesList);
+            if (err.IsError())
+                throw new InvalidOperationException(err.localizationKey);
             List<Item> items = new List<Item>();
             foreach (AxisModel ax in axesList)
             {
