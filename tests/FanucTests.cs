@@ -277,14 +277,14 @@ namespace Tests
             Assert.Equal("PART_A", name);
             Assert.Equal("G00 X10 Y20", lines[3]);
 
-            // Selection: the HMI asks SELECT_PROCESS (R22605), the PLC flags it in SELECTED_PROCESS (R22581 + 2 n, bit 2)
+            // Selection: the HMI asks SELECT_PROCESS (R22605), the PLC flags it in SELECTED_PROCESS (R22581 + 4 n, bit 2)
             Ok(nc.PROC_WSelectProcess(2));
             Assert.Equal(TALDAREN_ERROR_CODES.INCORRECT_PARAMETERS, nc.PROC_WSelectProcess(7).errorCode);
             ushort selected = 0;
             using (var plc = new Plc(port))
             {
                 Assert.Equal(2, plc.Read(R, 22605, 1)[0]);
-                plc.Write(R, 22583, 0x07, 0x02);
+                plc.Write(R, 22585, 0x07, 0x02);
                 plc.Write(G, 12, 0xF5);
             }
             Ok(nc.PROC_RSelectedProcess(ref selected));
@@ -302,6 +302,10 @@ namespace Tests
             Assert.Equal("CHANGE PALLET", processData.ProcessMessage);
             Assert.Equal(10, processData.WorkOverride);
             Assert.Equal(150, processData.FeedOverride);
+            // ... and those of process 2, from its own path
+            Focas1.SetStatus(Ip, port, 2, 0, 0, false, 900);
+            Ok(nc.PROC_RSelectedProcessData(2, ref processData));
+            Assert.Equal(90, processData.FeedOverride);
         }
 
         #endregion
@@ -655,6 +659,8 @@ namespace Tests
             Assert.Equal(50u, machineTime);
             Assert.Equal(TALDAREN_ERROR_CODES.INCORRECT_PARAMETERS, nc.PLC_WResetWorkedTimeHead(21).errorCode);
             Assert.Equal(TALDAREN_ERROR_CODES.PLC_NOT_RUNNING, nc.PLC_WResetWorkedTimeMachine(60).errorCode);
+            using (var plc = new Plc(port))
+                Assert.Equal(0, plc.Read(D, 7212, 1)[0] & 1);                     // the request is withdrawn
         }
 
         [Fact]
@@ -682,11 +688,16 @@ namespace Tests
                 Focas1.cnc_wrmacror2(plc.Handle, 954, ref one, 7.25);
                 plc.DropOnAck(R, 23032, 23031, 1);
                 plc.Acknowledge(R, 23006, 23005, 1);        // M155 response strobe / ack
+                plc.Acknowledge(R, 23055, 23054, 1);        // M156 response strobe / ack
 
                 Ok(nc.PLC_WOperatorInputResponse(1, 12.5));
                 Ok(nc.PLC_ROperatorInputIsNeeded(ref m155));
                 Ok(nc.PLC_RM154Data(ref m154, ref mtc));
                 Ok(nc.PLC_W154ManageAck(2));
+                Ok(nc.PLC_RM156Data(ref m156));
+                Assert.Equal(7.25, m156.Single().Value);
+                Ok(nc.PLC_WM156Response(1, 3));
+                m156 = new List<M156InputIsNeededModel>();
                 Ok(nc.PLC_RM156Data(ref m156));
                 Assert.Equal(0, plc.Read(R, 23032, 1)[0]);
                 Assert.Equal(0, plc.Read(R, 23031, 1)[0]);
@@ -699,8 +710,16 @@ namespace Tests
             Assert.Equal(new[] { "12", "ON", "CLAMP" }, m154.Single().Parameters);
             Assert.Equal(2u, m154[0].Process);
             Assert.Equal(42, m156.Single().Id);
-            Assert.Equal(7.25, m156[0].Value);
-            Assert.Equal(TALDAREN_ERROR_CODES.FUNCTION_NOT_ALLOWED, nc.PLC_WM156Response(1, 3).errorCode);
+            Assert.Equal(3, m156[0].Value);
+
+            // process 1 asks a plain value (no dialog on its line): process 2 is still reported
+            using (var plc = new Plc(port))
+                plc.Write(R, 23004, 0x03);
+            Ok(nc.NC_WMDICommand(1, "G04 X1\nM30"));
+            Ok(nc.NC_WMDICommand(2, "M155 (SHOWVAL,Load part,OK)\nM30"));
+            m155 = new List<M155InputIsNeededModel>();
+            Ok(nc.PLC_ROperatorInputIsNeeded(ref m155));
+            Assert.Equal(new uint[] { 1, 2 }, m155.Select(x => x.Process));
             Ok(nc.PLC_RM157Data(ref m157));
             Assert.Empty(m157);
         }

@@ -187,7 +187,7 @@ namespace WeltaVik.Fanuc
             // busta di processo attiva
             for (int i = 0; i < 6; i++)
             {
-                int ind = MEMORY_ADDRESS.SELECTED_PROCESS.Address + i * 2;
+                int ind = MEMORY_ADDRESS.SELECTED_PROCESS.Address + i * 4;
                 taldaren = MEM_RWBoolean(false, 0, MEMORY_ADDRESS.SELECTED_PROCESS.MemType, ind, MEMORY_ADDRESS.SELECTED_PROCESS.SubAddress, ref sel);
                 if (taldaren.IsError()) return taldaren;
                 if (sel) procNumber = (ushort)(i + 1);

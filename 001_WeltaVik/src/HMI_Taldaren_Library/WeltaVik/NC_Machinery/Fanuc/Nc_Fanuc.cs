@@ -36,12 +36,13 @@ namespace WeltaVik.Fanuc
                 } while ((val) && (!(i > 10)));
                 if (val)
                 {
-                    val = true;
+                    val = false;
                     ret = MEM_RWBoolean(true, 0, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.Address, 0, ref val);
                     if (ret.IsError()) return ret;
                     return DataStructures.PLC_NOT_RUNNING_ERROR;
                 }
                 ret = MEM_RWDWord(true, 0, MEMORY_ADDRESS.MACHINE_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_WORKED_TIME.Address, ref time);
+                if (ret.IsError()) return ret;
             }
 
             return DataStructures.NO_ERROR;
@@ -86,7 +87,7 @@ namespace WeltaVik.Fanuc
                             Type = M155_TYPE.REAL,
                             Buttons = new Dictionary<byte, string>() 
                         });
-                        return DataStructures.NO_ERROR;
+                        continue;
                     }
                     byte nButton = 1;
                     if (parameters[0].ToUpper().Trim() == "SHOWVAL")
@@ -162,7 +163,7 @@ namespace WeltaVik.Fanuc
         
         public override TaldarenError PLC_WM156Response(int process, double responseVal)
         {
-            var ret = MEM_RWDouble(true, 0, Nc.MEMORY_TYPE.Osai_GD, (900 + (process - 1)), ref responseVal);
+            var ret = WriteMacroValue(process, MEMORY_ADDRESS.M156_RESPONSE_MEMORY, responseVal);
             if (ret.IsError())
                 return ret;
             return PLC_WStrobe(MEMORY_ADDRESS.M156_INPUT_ACK, MEMORY_ADDRESS.M156_INPUT_STROBE, (uint)process);
@@ -399,7 +400,7 @@ namespace WeltaVik.Fanuc
             ASSISTED_TOOLING_ACTION action)
         {
             var vals = new List<ushort>() {toolId, magazineId, positionId, familyId, shankId};
-            var ret = MEM_RWWordList(true,1, MEMORY_ADDRESS.ASSISTED_TOOLING_DATA.MemType, MEMORY_ADDRESS.ASSISTED_TOOLING_DATA.Address, 3, ref vals);
+            var ret = MEM_RWWordList(true,1, MEMORY_ADDRESS.ASSISTED_TOOLING_DATA.MemType, MEMORY_ADDRESS.ASSISTED_TOOLING_DATA.Address, vals.Count, ref vals);
             if (ret.IsError())
                 return ret;
             var act = (byte)action;
@@ -559,7 +560,7 @@ namespace WeltaVik.Fanuc
            if (ret.IsError())
                return ret;            
            var proc = 0;
-           ret = MEM_RWInteger(false, 0, MEMORY_ADDRESS.PROCESS_STATUS.MemType, MEMORY_ADDRESS.PROCESS_STATUS.Address  + ((procNumber - 1) * 2), ref proc);
+           ret = MEM_RWInteger(false, 0, MEMORY_ADDRESS.PROCESS_STATUS.MemType, MEMORY_ADDRESS.PROCESS_STATUS.Address  + ((procNumber - 1) * 4), ref proc);
            if (ret.IsError())
                return ret;
            var procBytes =  BitConverter.GetBytes(proc);
