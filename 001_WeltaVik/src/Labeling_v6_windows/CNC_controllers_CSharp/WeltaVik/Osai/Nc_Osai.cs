@@ -763,6 +763,10 @@ namespace WeltaVik.Osai
             {
                 return ManageException(ex);
             }
+            finally
+            {
+                stream.Close();
+            }
         }
 
         public override TaldarenError FILES_RProgramToFile(string partProgramPath, FileStream localFile)
