@@ -77,6 +77,7 @@ namespace WeltaVik.Osai
                         MEMORY_ADDRESS.HEADS_DATA.MemType,
                         headAddress,
                         ref id);
+                    if (err.IsError()) return err;
 
                     //Bit_index < 32-> status variation.
                     //Status: Byte (position in word) = byte_index % 2, Address = MEMORY_ADDRESS.TOOL_STATUS_UPDATED_DATA.Address + byte_index/2
