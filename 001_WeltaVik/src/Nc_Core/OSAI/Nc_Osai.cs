@@ -981,7 +981,7 @@ namespace DRATELOR.Osai
                             AxName = ((char)p.AxisName).ToString();
                             var axisId = dic.FirstOrDefault(x => x.Name == AxName).Id;
 
-                            TempValue = Axes.FirstOrDefault(X => X.Key == AxName);
+                            TempValue = Axes.FirstOrDefault(X => X.Key == axisId.ToString());
 
                             if (axisId > 0)
                             {
@@ -1040,7 +1040,7 @@ namespace DRATELOR.Osai
                             AxName = ((char)p.AxisName).ToString();
                             var axisId = dic.FirstOrDefault(x => x.Name == AxName).Id;
 
-                            TempValue = Axes.FirstOrDefault(X => X.Key == AxName);
+                            TempValue = Axes.FirstOrDefault(X => X.Key == axisId.ToString());
 
                             if (axisId > 0)
                             {
@@ -1098,7 +1098,7 @@ namespace DRATELOR.Osai
                             AxName = ((char)p.AxisName).ToString();
                             var axisId = dic.FirstOrDefault(x => x.Name == AxName).Id;
 
-                            TempValue = Axes.FirstOrDefault(X => X.Key == AxName);
+                            TempValue = Axes.FirstOrDefault(X => X.Key == axisId.ToString());
 
                             if (axisId > 0)
                             {
@@ -1157,7 +1157,7 @@ namespace DRATELOR.Osai
                             AxName = ((char)p.AxisName).ToString();
                             var axisId = dic.FirstOrDefault(x => x.Name == AxName).Id;
 
-                            TempValue = Axes.FirstOrDefault(X => X.Key == AxName);
+                            TempValue = Axes.FirstOrDefault(X => X.Key == axisId.ToString());
 
                             if (axisId > 0)
                             {
@@ -1212,7 +1212,7 @@ namespace DRATELOR.Osai
                         AxName = ((char)p.AxisName).ToString();
                         var axisId = dic.FirstOrDefault(x => x.Name == AxName).Id;
 
-                        TempValue = Axes.FirstOrDefault(X => X.Key == AxName);
+                        TempValue = Axes.FirstOrDefault(X => X.Key == axisId.ToString());
                         if (axisId > 0)
                         {
                             if (TempValue.Key != null)
@@ -1484,6 +1484,8 @@ namespace DRATELOR.Osai
                         startbit = 0;
                         BaseIndex++;
                     }
+                    else
+                        startbit++;
                 }
             }
             else
@@ -1796,8 +1798,8 @@ namespace DRATELOR.Osai
             var fileHandler = new FileStream(localPath + '\\' + name, FileMode.Open);
             newFilePath = NC_PROGRAM_UPLOAD_PATH + name;
             var errorCode = FILES_WProgramFromFile(newFilePath, fileHandler);
-            if (errorCode.IsError()) return errorCode;
             fileHandler.Close();
+            if (errorCode.IsError()) return errorCode;
 
             return NO_ERROR;
         }
@@ -2486,6 +2488,7 @@ namespace DRATELOR.Osai
 
                     int address = MEMORY_ADDRESS.HEADS_DATA.Address + 2 + (headIndex * 5);
                     errorCode = this.MEM_RWWord(false, 0, MEMORY_ADDRESS.HEADS_DATA.MemType, address, ref head);
+                    if (errorCode.IsError()) return errorCode;
 
                     if (i < 32)
                     {
