@@ -115,7 +115,7 @@ namespace WeltaVik.Siemens
         private ShankModel CreateMultitoolFromId(int multitoolId, string[] toolsStrings)
         {
             SiemensEdgesConfiguration edgesConfiguration = new SiemensEdgesConfiguration();
-            string strMultitool = toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP8[" + multitoolId));
+            string strMultitool = toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP8[" + multitoolId + "]"));
 
             if (strMultitool == null) return null;
 
@@ -129,11 +129,11 @@ namespace WeltaVik.Siemens
             ShankModel multitool = new ShankModel()
             {
                 Id = multitoolId,
-                Name = toolsStrings.FirstOrDefault(x => x.Contains("$TC_MTP2[" + multitoolId)).Split(new char[] { '=' }).LastOrDefault().Replace("\"", ""),
-                LeftSize = Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP3[" + multitoolId)).Split(new char[] { '=' }).LastOrDefault()),
-                RightSize = Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP4[" + multitoolId)).Split(new char[] { '=' }).LastOrDefault()),
-                MagazinePositionType = Convert.ToByte(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_MTP7[" + multitoolId)).Split(new char[] { '=' }).LastOrDefault()),
-                MaxChilds = Convert.ToInt32(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_MTPN[" + multitoolId)).Split(new char[] { '=' }).LastOrDefault()),
+                Name = toolsStrings.FirstOrDefault(x => x.Contains("$TC_MTP2[" + multitoolId + "]")).Split(new char[] { '=' }).LastOrDefault().Replace("\"", ""),
+                LeftSize = Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP3[" + multitoolId + "]")).Split(new char[] { '=' }).LastOrDefault()),
+                RightSize = Convert.ToByte(toolsStrings.FirstOrDefault(X => X.StartsWith("$TC_MTP4[" + multitoolId + "]")).Split(new char[] { '=' }).LastOrDefault()),
+                MagazinePositionType = Convert.ToByte(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_MTP7[" + multitoolId + "]")).Split(new char[] { '=' }).LastOrDefault()),
+                MaxChilds = Convert.ToInt32(toolsStrings.FirstOrDefault(x => x.StartsWith("$TC_MTPN[" + multitoolId + "]")).Split(new char[] { '=' }).LastOrDefault()),
                 IsEnabled = Nc_Utils.GetBitValue(mt_state, 1),
                 IsInhibited = Nc_Utils.GetBitValue(mt_state, 2),
                 InChangeTool = Nc_Utils.GetBitValue(mt_state, 5),
