@@ -124,37 +124,37 @@ public partial class Nc_Siemens : Nc
 						case "$TC_MOP3":
 							if (resultTool.LifeType == SIEMENS_LIFE_TYPE.COUNT)
 							{
-								resultTool.EdgesData[actualEdgeIndex].PreAlmLife = Convert.ToDouble(actualString.Split('=').LastOrDefault());
+								resultTool.EdgesData[actualEdgeIndex].PreAlmLife = Convert.ToDouble(actualString.Split('=').LastOrDefault(), CultureInfo.InvariantCulture);
 							}
 							break;
 						case "$TC_MOP4":
 							if (resultTool.LifeType == SIEMENS_LIFE_TYPE.COUNT)
 							{
-								resultTool.EdgesData[actualEdgeIndex].ResidualLife = Convert.ToDouble(actualString.Split('=').LastOrDefault());
+								resultTool.EdgesData[actualEdgeIndex].ResidualLife = Convert.ToDouble(actualString.Split('=').LastOrDefault(), CultureInfo.InvariantCulture);
 							}
 							break;
 						case "$TC_MOP13":
 							if (resultTool.LifeType == SIEMENS_LIFE_TYPE.COUNT)
 							{
-								resultTool.EdgesData[actualEdgeIndex].NominalLife = Convert.ToDouble(actualString.Split('=').LastOrDefault());
+								resultTool.EdgesData[actualEdgeIndex].NominalLife = Convert.ToDouble(actualString.Split('=').LastOrDefault(), CultureInfo.InvariantCulture);
 							}
 							break;
 						case "$TC_MOP6":
 							if (resultTool.LifeType == SIEMENS_LIFE_TYPE.WEAR)
 							{
-								resultTool.EdgesData[actualEdgeIndex].ResidualLife = Convert.ToDouble(actualString.Split('=').LastOrDefault());
+								resultTool.EdgesData[actualEdgeIndex].ResidualLife = Convert.ToDouble(actualString.Split('=').LastOrDefault(), CultureInfo.InvariantCulture);
 							}
 							break;
 						case "$TC_MOP15":
 							if (resultTool.LifeType == SIEMENS_LIFE_TYPE.WEAR)
 							{
-								resultTool.EdgesData[actualEdgeIndex].NominalLife = Convert.ToDouble(actualString.Split('=').LastOrDefault());
+								resultTool.EdgesData[actualEdgeIndex].NominalLife = Convert.ToDouble(actualString.Split('=').LastOrDefault(), CultureInfo.InvariantCulture);
 							}
 							break;
 						case "$TC_MOP5":
 							if (resultTool.LifeType == SIEMENS_LIFE_TYPE.WEAR)
 							{
-								resultTool.EdgesData[actualEdgeIndex].PreAlmLife = Convert.ToDouble(actualString.Split('=').LastOrDefault());
+								resultTool.EdgesData[actualEdgeIndex].PreAlmLife = Convert.ToDouble(actualString.Split('=').LastOrDefault(), CultureInfo.InvariantCulture);
 							}
 							break;
 						case "$TC_DP3":
