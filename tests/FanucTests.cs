@@ -604,8 +604,8 @@ namespace Tests
                 Ok(nc.PLC_WNcSoftKey(3));
                 Ok(nc.PLC_WRefreshAllMessages());
                 Ok(nc.PLC_RMachineCounters(ref counters));
-                Ok(nc.PLC_WResetMachineCounters(2));
-                Ok(nc.PLC_WResetMachineCounters(10));
+                Ok(nc.PLC_WResetMachineCounters(counters[1].Id));
+                Ok(nc.PLC_WResetMachineCounters(counters[9].Id));
                 Ok(nc.PLC_RPowerOnData(ref powerOn));
                 Ok(nc.PLC_WPowerOnData(1, true));
                 Ok(nc.PLC_RAxesResetData(ref axisReset));

@@ -72,6 +72,9 @@ namespace WeltaVik.Fanuc
             short retCode;
             ushort Handle;
 
+            if (!Connected)
+                NC_Disconnect();
+
             retCode = Focas1.cnc_allclibhndl3(Ip, Port, TimeOut, out Handle);
             if (retCode != Focas1.EW_OK)
                 return GetNcError(retCode);
@@ -132,7 +135,7 @@ namespace WeltaVik.Fanuc
 
         public override TaldarenError NC_Disconnect()
         {
-            if (Connected)
+            if (Connected || nLibHandle.Count > 0)
             {
                 short retCode;
 
@@ -625,7 +628,7 @@ namespace WeltaVik.Fanuc
             uint cnt = 0;
             counters = values.Select(x => new CounterModel()
             {
-                Id = cnt++,
+                Id = ++cnt,
                 Value = x
             }).ToList();
 
