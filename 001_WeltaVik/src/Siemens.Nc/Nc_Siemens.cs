@@ -160,6 +160,8 @@ namespace DRATELOR.Siemens
                 else
                 {
                     RetryNumber--;
+                    if (RetryNumber == 0)
+                        return MEM_RWBoolean(true, 0, memType, 0x102, strobeByte, bitId, ref BoolFalse);
                     Thread.Sleep(20);
                 }
             } while (RetryNumber > 0);
@@ -345,7 +347,7 @@ namespace DRATELOR.Siemens
             byte Process = (byte)procNumber;
             if (Process > 6) return INCORRECT_PARAMETERS_ERROR;
 
-            Error = MEM_RWByte(true, 0, MEMORY_ADDRESS.SELECT_PROCESS.MemType, MEMORY_ADDRESS.SELECT_PROCESS.Address, MEMORY_ADDRESS.SELECT_PROCESS.SubAddress, ref Process);
+            Error = MEM_RWByte(true, 0, MEMORY_ADDRESS.SELECT_PROCESS.MemType, MEMORY_ADDRESS.SELECT_PROCESS.Address, MEMORY_ADDRESS.SELECT_PROCESS.SubAddress, 1, ref Process);
             if (Error.IsError())
                 return Error;
 
@@ -367,7 +369,7 @@ namespace DRATELOR.Siemens
         {
             try
             {
-                axes = AXES_ReadAxesPos(channel, "GeometricAxis/actToolBasePos");
+                axes = AXES_ReadAxesPos(channel, "MachineAxis/actToolBasePos");
             }
             catch (Exception ex)
             {
@@ -416,6 +418,8 @@ namespace DRATELOR.Siemens
             Dictionary<string, double> Axes = new Dictionary<string, double>();
             var ResultAxesData = new List<AxisModel>();
             var Error = AXES_RAxesNames(channel, ref ResultAxesData);
+            if (Error.IsError())
+                throw new InvalidOperationException(Error.ToString());
             foreach (var machAxis in ResultAxesData)
             {
                 DataSvc dataService = new DataSvc();
