@@ -621,6 +621,9 @@ namespace Tests
             Assert.Equal(256u + 3, Get("DB258.DBW4016"));
             Assert.Equal(2, actions());
             Assert.Equal(TALDAREN_ERROR_CODES.INCORRECT_PARAMETERS, nc.TOOLS_WStartTDIUnloading(1, 2, 2).errorCode);
+            // tool 1 is mounted at position 1, not 2
+            Assert.Equal(TALDAREN_ERROR_CODES.INCORRECT_PARAMETERS, nc.TOOLS_WStartTDIUnloading(1, 2, 1).errorCode);
+            Assert.Equal(TALDAREN_ERROR_CODES.INCORRECT_PARAMETERS, nc.TOOLS_WClearBallufTablet(1, 2, 1).errorCode);
 
             Assert.Equal(NO_ERROR, nc.TOOLS_WAdatpivePathStep(4));
             Assert.Equal(NO_ERROR, nc.TOOLS_RAdatpivePathStep(ref step));

@@ -45,6 +45,8 @@ namespace WeltaVik.Siemens
 
             //********* IL TIPO DELL'UTENSILE DEVE COINCIDERE CON IL TIPO DELLA POSIZIONE IN TABELLA
             int newToolMagazinePositionType = tool is SiemensToolModel ? (tool as SiemensToolModel).MagazinePositionType : (tool as ShankModel).MagazinePositionType;
+            int newToolRightSize = tool is SiemensToolModel ? (tool as SiemensToolModel).RightSize : (tool as ShankModel).RightSize;
+            int newToolLeftSize = tool is SiemensToolModel ? (tool as SiemensToolModel).LeftSize : (tool as ShankModel).LeftSize;
             if (newToolMagazinePositionType != magazinePosition.Type)
                 return DataStructures.TOOL_AND_POSITION_NOT_MATCHING_ERROR;
 
@@ -62,12 +64,12 @@ namespace WeltaVik.Siemens
                         double quadrantedLastDisabled = disabledPosition.PositionId > newMagazineTool.PositionId ? disabledPosition.PositionId - magazine.MaxPositions : disabledPosition.PositionId;
 
                         ///**** LA POSIZIONE DI DISABLE NON SI TROVA SOTTO L'UTENSILE (QUADRANTED)
-                        if (quadrantedFirstDisabled < newMagazineTool.PositionId + (tool as SiemensToolModel).RightSize / 2d)
+                        if (quadrantedFirstDisabled < newMagazineTool.PositionId + newToolRightSize / 2d)
                         {
                             return DataStructures.MAGAZINE_POSITION_OCCUPIED_ERROR;
                         }
                         //**** LA POSIZIONE DI DISABLE NON SI TROVA DA 0 FINO A fine utensile + F.S. + DA META FINE FINO A FINALE
-                        else if (quadrantedLastDisabled > newMagazineTool.PositionId - (tool as SiemensToolModel).LeftSize / 2d)
+                        else if (quadrantedLastDisabled > newMagazineTool.PositionId - newToolLeftSize / 2d)
                         {
                             return DataStructures.MAGAZINE_POSITION_OCCUPIED_ERROR;
                         }
@@ -79,8 +81,8 @@ namespace WeltaVik.Siemens
                 List<PositionModel> disabledPositions = MagazinePositionsData.Where(x =>
                     x.MagazineId == magazineId && x.Disabled &&
                     (
-                        (x.PositionId > newMagazineTool.PositionId && x.PositionId <= newMagazineTool.PositionId + (tool as SiemensToolModel).RightSize / 2d) ||
-                        (x.PositionId < newMagazineTool.PositionId && x.PositionId >= newMagazineTool.PositionId - (tool as SiemensToolModel).LeftSize / 2d)
+                        (x.PositionId > newMagazineTool.PositionId && x.PositionId <= newMagazineTool.PositionId + newToolRightSize / 2d) ||
+                        (x.PositionId < newMagazineTool.PositionId && x.PositionId >= newMagazineTool.PositionId - newToolLeftSize / 2d)
                     )).ToList();
                 if (disabledPositions.Count() > 0)
                     return DataStructures.MAGAZINE_POSITION_OCCUPIED_ERROR;
@@ -102,11 +104,11 @@ namespace WeltaVik.Siemens
                             quadrantedFirstMounted = quadrantedFirstMounted < newMagazineTool.PositionId ? quadrantedFirstMounted + magazine.MaxPositions : quadrantedFirstMounted;
                             quadrantedLastMounted = quadrantedLastMounted > newMagazineTool.PositionId ? quadrantedLastMounted - magazine.MaxPositions : quadrantedLastMounted;
 
-                            if (quadrantedFirstMounted - ToolTableData[tIndex].LeftSize / 2d < newMagazineTool.PositionId + (tool as SiemensToolModel).RightSize / 2d)
+                            if (quadrantedFirstMounted - ToolTableData[tIndex].LeftSize / 2d < newMagazineTool.PositionId + newToolRightSize / 2d)
                             {
                                 return DataStructures.MAGAZINE_POSITION_OCCUPIED_ERROR;
                             }
-                            if (quadrantedLastMounted + ToolTableData[tIndex].RightSize / 2d > newMagazineTool.PositionId - (tool as SiemensToolModel).LeftSize / 2d)
+                            if (quadrantedLastMounted + ToolTableData[tIndex].RightSize / 2d > newMagazineTool.PositionId - newToolLeftSize / 2d)
                             {
                                 return DataStructures.MAGAZINE_POSITION_OCCUPIED_ERROR;
                             }
@@ -114,12 +116,12 @@ namespace WeltaVik.Siemens
                         else
                         {
                             if (newMagazineTool.PositionId < mountedTool.PositionId)
-                                if (mountedTool.PositionId - ToolTableData[tIndex].LeftSize / 2d < newMagazineTool.PositionId + (tool as SiemensToolModel).RightSize / 2d)
+                                if (mountedTool.PositionId - ToolTableData[tIndex].LeftSize / 2d < newMagazineTool.PositionId + newToolRightSize / 2d)
                                 {
                                     return DataStructures.MAGAZINE_POSITION_OCCUPIED_ERROR;
                                 }
                             if (newMagazineTool.PositionId > mountedTool.PositionId)
-                                if (mountedTool.PositionId + ToolTableData[tIndex].RightSize / 2d > newMagazineTool.PositionId - (tool as SiemensToolModel).LeftSize / 2d)
+                                if (mountedTool.PositionId + ToolTableData[tIndex].RightSize / 2d > newMagazineTool.PositionId - newToolLeftSize / 2d)
                                 {
                                     return DataStructures.MAGAZINE_POSITION_OCCUPIED_ERROR;
                                 }
@@ -252,7 +254,7 @@ namespace WeltaVik.Siemens
         public override TaldarenError TOOLS_WStartTDIUnloading(ushort magazineId, ushort positionId, ushort toolId)
         {
             MountedToolModel mountedTool = MagazineMountedTools.Where(x => x.ToolId == toolId).FirstOrDefault();
-            if (mountedTool == null || (mountedTool.ToolId != toolId && mountedTool.PositionId != positionId))
+            if (mountedTool == null || (mountedTool.ToolId != toolId || mountedTool.PositionId != positionId))
                 return DataStructures.INCORRECT_PARAMETERS_ERROR;
 
             List<ushort> uA_SHRWrite_Data = new List<ushort>() { (ushort)(512 + positionId), (ushort)magazineId, (ushort)toolId };
@@ -389,7 +391,7 @@ namespace WeltaVik.Siemens
         {
 
             MountedToolModel mountedTool = MagazineMountedTools.Where(x => x.ToolId == toolId).FirstOrDefault();
-            if (mountedTool == null || (mountedTool.ToolId != toolId && mountedTool.PositionId != positionId))
+            if (mountedTool == null || (mountedTool.ToolId != toolId || mountedTool.PositionId != positionId))
                 return DataStructures.INCORRECT_PARAMETERS_ERROR;
 
             List<ushort> uA_SHRWrite_Data = new List<ushort>() { (ushort)(512 + positionId), (ushort)magazineId, (ushort)toolId };
