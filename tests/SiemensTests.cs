@@ -247,14 +247,15 @@ namespace Tests
         public void PlcMessageTexts_AreReadFromTheHmiFileOfTheLanguage()
         {
             string ts = "<TS><context><message><source>700001/0/0</source><translation>Door open</translation></message>"
-                + "<message><source>700002</source><translation>Low air pressure</translation></message></context></TS>";
+                + "<message><source>700002</source><translation>Low air pressure</translation></message>"
+                + "<message><source>700003</source><translation>Tür offen</translation></message></context></TS>";
             File.WriteAllText(MessagesFolder + "cmsalarm_ENG.ts", ts);
             File.WriteAllText(Path.Combine(MessagesFolder, "cmsalarm_ita.ts"), ts);
             Dictionary<int, string> messages = null;
             ICollection<CultureInfo> languages = new List<CultureInfo>();
 
             Assert.Equal(NO_ERROR, nc.NC_GetTranslatedPlcMessages("en-US", ref messages));
-            Assert.Equal(new[] { "Door open", "Low air pressure" }, new[] { messages[700001], messages[700002] });
+            Assert.Equal(new[] { "Door open", "Low air pressure", "Tür offen" }, new[] { messages[700001], messages[700002], messages[700003] });
             Assert.Equal(TALDAREN_ERROR_CODES.NC_LANGUAGE_ERROR, nc.NC_GetTranslatedPlcMessages("de-DE", ref messages).errorCode);
             Assert.Equal(NO_ERROR, nc.NC_GetAvailableLanguages(ref languages));
             Assert.Equal("it", languages.Single().Name);

@@ -354,7 +354,7 @@ namespace WeltaVik.Siemens
                     return DataStructures.INCORRECT_LANGUAGE_ERROR;
 
                 //read the xml file
-                using (StreamReader strmRdr = new StreamReader(messages_path, Encoding.ASCII))
+                using (StreamReader strmRdr = new StreamReader(messages_path, Encoding.UTF8))
                 {
                     xmldoc = XDocument.Load(strmRdr);
                 }
