@@ -582,6 +582,8 @@ namespace WeltaVik.Siemens
             FileStream locFile = new FileStream(LOCALE_TOOL_FILE_PATH, FileMode.Create);
             TaldarenError err = FILES_RProgramToFile(NC_TOOL_FILE_PATH, locFile);
             locFile.Close();
+            if (err.IsError())
+                throw new IOException("Tool table file could not be read from the NC: " + err);
 
             return File.ReadAllLines(LOCALE_TOOL_FILE_PATH);
         }
