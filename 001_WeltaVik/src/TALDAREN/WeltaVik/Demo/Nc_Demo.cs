@@ -615,7 +615,7 @@ namespace WeltaVik.Demo
 
             for (int i = 0; i < listInt.Count; i++)
             {
-                counters.Add(new CounterModel() { Id = (uint)i, Value = (uint)listInt[i] });
+                counters.Add(new CounterModel() { Id = (uint)i + 1, Value = (uint)listInt[i] });
             }
 
             return NO_ERROR;
@@ -2979,7 +2979,7 @@ namespace WeltaVik.Demo
 
         public override TaldarenError TOOLS_WUpdateTool(ref SiemensToolModel tool)
         {
-            TaldarenError err = CheckToolData(tool);
+            TaldarenError err = CheckConnection();
             if (err.IsError())
                 return err;
 
@@ -3363,14 +3363,14 @@ namespace WeltaVik.Demo
             if (listErr.IsError())
                 return listErr;
 
-            List<ShankModel> multiTools = new List<ShankModel>();
-            serverService.GetShanks(out multiTools);
-
             List<SiemensToolModel> tools = new List<SiemensToolModel>();
             listErr = TOOLS_RToolsData(ref tools);
 
             try
             {
+                List<ShankModel> multiTools = new List<ShankModel>();
+                serverService.GetShanks(out multiTools);
+
                 magazinePos = new List<MountedToolModel>();
 
                 List<DemoMagPosDataModel> demoPositions;
@@ -3665,7 +3665,7 @@ namespace WeltaVik.Demo
             }
 
             offset.RealLength = offset.Length + offset.WearLength;
-            offset.RealRadius = offset.RealRadius + offset.WearRadius;
+            offset.RealRadius = offset.Radius + offset.WearRadius;
             return NO_ERROR;
         }
 
