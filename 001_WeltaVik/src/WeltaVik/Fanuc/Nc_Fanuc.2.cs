@@ -316,7 +316,13 @@ namespace WeltaVik.Fanuc
 
             isSpecial = false;
 
-            switch (language.TwoLetterISOLanguageName)
+            string languageKey = language.TwoLetterISOLanguageName;
+            if (languageKey == "zh")
+            {
+                languageKey = IsTraditionalChinese(language) ? "zh-CHT" : "zh-CHS";
+            }
+
+            switch (languageKey)
             {
 
                 case "en":
@@ -392,6 +398,15 @@ namespace WeltaVik.Fanuc
 
         }
 
+
+        private static bool IsTraditionalChinese(CultureInfo culture)
+        {
+            for (CultureInfo c = culture; c.Name.Length > 0; c = c.Parent)
+            {
+                if (c.Name == "zh-CHT" || c.Name == "zh-Hant") return true;
+            }
+            return false;
+        }
 
         private PROC_STATUS ConverToSTEPStatus(Focas1.ODBST status)
         {
@@ -584,7 +599,11 @@ namespace WeltaVik.Fanuc
                 return NO_ERROR;
             }
 
-            serialNum = isSerialNum.Split(':')[1];
+            string[] serialParts = isSerialNum.Split(':');
+            if (serialParts.Length > 1)
+            {
+                serialNum = serialParts[1];
+            }
 
             return NO_ERROR;
 
@@ -739,14 +758,27 @@ namespace WeltaVik.Fanuc
                 return GetNcError(returnCode);
             }
 
-            int contLength = partProgramContent.Length;
+            int sentLength = 0;
 
-            returnCode = Focas1.cnc_download4(nLibHandle[0], ref contLength, partProgramContent);
-
-            // Handle Error
-            if (returnCode != 0)
+            while (sentLength < partProgramContent.Length)
             {
-                return GetNcError(returnCode);
+                int contLength = partProgramContent.Length - sentLength;
+
+                returnCode = Focas1.cnc_download4(nLibHandle[0], ref contLength, partProgramContent.Substring(sentLength));
+
+                if (returnCode == Focas1.EW_BUFFER)
+                {
+                    continue;
+                }
+
+                // Handle Error
+                if (returnCode != 0)
+                {
+                    Focas1.cnc_dwnend4(nLibHandle[0]);
+                    return GetNcError(returnCode);
+                }
+
+                sentLength += contLength;
             }
 
             returnCode = Focas1.cnc_dwnend4(nLibHandle[0]);
@@ -756,7 +788,7 @@ namespace WeltaVik.Fanuc
             {
                 // Cnc has refused to update the file, because there's selected a program
                 Focas1.ODBERR sActiveFileError = new Focas1.ODBERR();
-                returnCode = Focas1.cnc_getdtailerr(nLibHandle[0], sActiveFileError);
+                Focas1.cnc_getdtailerr(nLibHandle[0], sActiveFileError);
 
                 if (sActiveFileError.err_no == 5)
                 {
