@@ -367,7 +367,7 @@ namespace WeltaVik.Fanuc
                 if (code != Focas1.EW_OK)
                 {
                     var err = new Focas1.ODBERR();
-                    code = Focas1.cnc_getdtailerr(nLibHandle[0], err);
+                    Focas1.cnc_getdtailerr(nLibHandle[processId - 1], err);
 
                     if (err.err_no == 2)
                     {
