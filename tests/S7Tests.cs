@@ -223,6 +223,11 @@ namespace Tests
             Expect(PLC_NOT_RUNNING_ERROR, nc.PLC_RWManageWatchdog());
             SetBit(604, 1, 0, false);
             Ok(nc.PLC_RWManageWatchdog());
+
+            Write(604, 6, DInt.ToByteArray(9).Concat(new byte[4]).ToArray());     // functions 1 and 4 allowed
+            List<FunctionalityModel> functions = null;
+            Ok(nc.PLC_RFunctionAccess(ref functions));
+            Assert.Equal(new uint[] { 1, 4 }, functions.Where(f => f.IsActive).Select(f => f.Id));
         }
 
         [Fact]
@@ -240,10 +245,10 @@ namespace Tests
             Assert.Equal(new uint[] { 7, 5007, 10007, 15007 }, new[] { 0, 5, 10, 15 }.Select(i => counters[i].Value));
 
             Task<bool> plc = AnswerStrobe(604, 3012, 3010, 1);
-            Ok(nc.PLC_WResetMachineCounters(2));
+            Ok(nc.PLC_WResetMachineCounters(counters[1].Id));
             Assert.True(await plc);
             plc = AnswerStrobe(604, 3013, 3011, 2);
-            Ok(nc.PLC_WResetMachineCounters(11));
+            Ok(nc.PLC_WResetMachineCounters(counters[10].Id));
             Assert.True(await plc);
             Expect(FUNCTION_NOT_ALLOWED_ERROR, nc.PLC_WResetMachineCounters(3));
         }
@@ -269,6 +274,7 @@ namespace Tests
             Ok(nc.PLC_RWorkedTimeMachine(ref time));
             Assert.Equal(60u, time);
             Expect(PLC_NOT_RUNNING_ERROR, nc.PLC_WResetWorkedTimeMachine(0));
+            Assert.False(Bit(255, 99, 0));                      // the request is withdrawn
             Expect(FUNCTION_NOT_ALLOWED_ERROR, nc.PLC_RWorkedTimeHead(1, ref time));
         }
 

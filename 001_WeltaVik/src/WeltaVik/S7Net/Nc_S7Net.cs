@@ -575,7 +575,7 @@ namespace WeltaVik.S7Net
                 functions.Add(new FunctionalityModel
                 {
                     Id = (uint)(i + 1),
-                    IsActive = true
+                    IsActive = ncFunctionRead[i]
                 });
             }
             return Models.DataStructures.NO_ERROR;
@@ -683,12 +683,13 @@ namespace WeltaVik.S7Net
                 while (tmp && i <= 10);
                 if (tmp)
                 {
-                    tmp = true;
+                    tmp = false;
                     cerror = MEM_RWBoolean(true, true, 0, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.Address, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.SubAddress, 0, ref tmp);
                     if (cerror.IsError()) return cerror;
                     return Models.DataStructures.PLC_NOT_RUNNING_ERROR;
                 }
                 cerror = MEM_RWDWord(true, 0, MEMORY_ADDRESS.MACHINE_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_WORKED_TIME.Address, MEMORY_ADDRESS.MACHINE_WORKED_TIME.SubAddress, ref time);
+                if (cerror.IsError()) return cerror;
             }
             return Models.DataStructures.NO_ERROR;
         }
@@ -702,7 +703,7 @@ namespace WeltaVik.S7Net
             List<uint> counterList = new List<uint>();
             TaldarenError cerror = MEM_RWDWordList(false, 0, MEMORY_ADDRESS.COUNTERS_DATA.MemType, MEMORY_ADDRESS.COUNTERS_DATA.Address, MEMORY_ADDRESS.COUNTERS_DATA.SubAddress, MEMORY_ADDRESS.COUNTERS_DATA.Size, ref counterList);
             if (cerror.IsError()) return cerror;
-            i = 0x00;
+            i = 1;
             counters = counterList.Select(x => new CounterModel { Id = i++, Value = x }).ToList();
             return Models.DataStructures.NO_ERROR;
         }
