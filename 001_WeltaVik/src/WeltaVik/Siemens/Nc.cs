@@ -85,7 +85,7 @@ namespace WeltaVik.Siemens
             TaldarenError error = CheckConnection();
             if (error.IsError())
                 return error;
-            if (ToolTableData.Count == MAX_TOOL_NUMER)
+            if (ToolTableData.Count == MAX_TOOL_NUMER && !ToolTableData.Any(x => x.Id == toolId))
                 return DataStructures.MAX_TOOL_REACHED_ERROR;
             string family = tool.FamilyName;
             int nFamily = ToolTableData.Where(x => x.FamilyName == family && x.Id != toolId).Count();
