@@ -140,6 +140,7 @@ namespace DRATELOR.Siemens
             {
                 SiemensToolSvc.UnSubscribe(ToolMngmtSvcHandler);
                 SiemensToolSvc.Dispose();                
+                SiemensToolSvc = null;
             }
             if (MagazinePositionSvc != null) {
                 MagazinePositionSvc.UnSubscribe(MagazinePositionEnabled_OnChange);
@@ -259,7 +260,7 @@ namespace DRATELOR.Siemens
                 {
                     XDocument doc;
 
-                    using (StreamReader myFile = new StreamReader(TSFilePath, Encoding.ASCII))
+                    using (StreamReader myFile = new StreamReader(TSFilePath, Encoding.UTF8))
                     {
                         doc = XDocument.Load(myFile);
                     
