@@ -677,7 +677,7 @@ namespace Tests
 
             Assert.Equal(NO_ERROR, nc.PLC_RMachineCounters(ref counters));
             Assert.Equal(new uint[] { 5, 7, 9 }, counters.Take(3).Select(x => x.Value));
-            Assert.Equal(NO_ERROR, nc.PLC_WResetMachineCounters(10));
+            Assert.Equal(NO_ERROR, nc.PLC_WResetMachineCounters(counters[9].Id));
             Assert.Equal(1, counterResets());
             Assert.Equal(TALDAREN_ERROR_CODES.FUNCTION_NOT_ALLOWED, nc.PLC_WResetMachineCounters(2).errorCode);
 
@@ -734,6 +734,11 @@ namespace Tests
             Assert.Equal(NO_ERROR, nc.PLC_WOperatorInputResponse(2, 3.5));
             Assert.Equal(3.5, Get("/channel/parameter/r[c2,155]"));
             Assert.Equal(1, answers());
+            // process 1 asks a plain value (no dialog on its line): process 2 is still reported
+            Set("/Channel/ProgramInfo/actBlock[u1,1]", "G1 X10");
+            inputs = new List<M155InputIsNeededModel>();
+            Assert.Equal(NO_ERROR, nc.PLC_ROperatorInputIsNeeded(ref inputs));
+            Assert.Equal(new uint[] { 1, 2 }, inputs.Select(x => x.Process));
 
             Assert.Equal(NO_ERROR, nc.PLC_RM154Data(ref m154, ref on));
             Assert.True(on);

@@ -404,7 +404,7 @@ namespace WeltaVik.Siemens
 
                 if (strobe == true)
                 {
-                    strobe = true;
+                    strobe = false;
                     returnError = MEM_RWBoolean(true, 0, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.Address, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.SubAddress, 0, ref strobe);
                     if (returnError.IsError())
                         return returnError;
@@ -413,6 +413,8 @@ namespace WeltaVik.Siemens
                 }
 
                 returnError = MEM_RWDWord(true, 0, MEMORY_ADDRESS.MACHINE_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_WORKED_TIME.Address, MEMORY_ADDRESS.MACHINE_WORKED_TIME.SubAddress, ref time);
+                if (returnError.IsError())
+                    return returnError;
                 break;
 
             }
@@ -442,7 +444,7 @@ namespace WeltaVik.Siemens
             if (returnError.IsError())
                 return returnError;
 
-            uint counterId = 0;
+            uint counterId = 1;
             counters = countersRead.Select(x => new CounterModel { Id = counterId++, Value = x }).ToList();
             return DataStructures.NO_ERROR;
 
@@ -493,7 +495,8 @@ namespace WeltaVik.Siemens
                     if(paramters.Count() == 0)
                     {
                         value.Add(new M155InputIsNeededModel() { Process = channelRead, IsNeeded = m155_inputs_bits[channelRead-1], Message = "", Type = M155_TYPE.REAL, Buttons = new Dictionary<byte, string>() });
-                        return DataStructures.NO_ERROR;
+                        channelRead++;
+                        continue;
                     }
                     
                    
