@@ -521,6 +521,14 @@ namespace Tests
             Assert.Equal(0x123456789AL, candy);
             Assert.True(expired);
 
+            // a SCADA REAL is written where it is read, and nowhere else
+            object scada = null;
+            double other = 0;
+            Assert.False(nc.PLC_WScadaValue("MD_30", SCADA_MEM_TYPE.REAL, 4.5).IsError());
+            Assert.False(nc.PLC_RScadaValue("MD_30", SCADA_MEM_TYPE.REAL, ref scada).IsError());
+            Assert.False(nc.MEM_RWDouble(false, 0, Nc.MEMORY_TYPE.Osai_GD, 30, ref other).IsError());
+            Assert.Equal(new object[] { 4.5, 0d }, new[] { scada, other });
+
             // M155 of process 1: the line in execution asks for a value with two buttons
             byte needed = 0x01;
             var inputs = new List<M155InputIsNeededModel>();
@@ -530,6 +538,15 @@ namespace Tests
             Assert.Equal("Thickness", inputs.Single().Message);
             Assert.Equal(M155_TYPE.MULTIPLE_BUTTONS, inputs[0].Type);
             Assert.Equal("CANCEL", inputs[0].Buttons[2]);
+
+            // process 1 asks a plain value (no dialog on its line): process 2 is still reported
+            needed = 0x03;
+            inputs = new List<M155InputIsNeededModel>();
+            Assert.False(nc.MEM_RWByte(true, 0, MW, M155_INPUT_NEEDED, 0, ref needed).IsError());
+            Assert.False(nc.NC_WMDICommand(1, "G0 X0").IsError());
+            Assert.False(nc.NC_WMDICommand(2, "M155 [Thickness,OK,CANCEL]").IsError());
+            Assert.False(nc.PLC_ROperatorInputIsNeeded(ref inputs).IsError());
+            Assert.Equal(new uint[] { 1, 2 }, inputs.Select(x => x.Process));
         }
 
         #endregion

@@ -104,7 +104,7 @@ namespace WeltaVik.Osai
                 if (retry)
                 {
                     // Disattiva Strobe
-                    retry = true;
+                    retry = false;
                     result = MEM_RWBoolean(true, 0, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_RESET_WORKED_TIME.Address, 0, ref retry);
                     if (result.IsError()) return result;
 
@@ -113,6 +113,7 @@ namespace WeltaVik.Osai
                 }
 
                 result = MEM_RWDWord(true, 0, MEMORY_ADDRESS.MACHINE_WORKED_TIME.MemType, MEMORY_ADDRESS.MACHINE_WORKED_TIME.Address, ref time);
+                if (result.IsError()) return result;
             }
 
             return DataStructures.NO_ERROR;
@@ -175,7 +176,7 @@ namespace WeltaVik.Osai
                             Buttons = new Dictionary<byte, string>()
                         });
 
-                        return DataStructures.NO_ERROR;
+                        continue;
                     }
 
                     byte index = 1;
@@ -564,7 +565,7 @@ namespace WeltaVik.Osai
                 else if (memType == DataStructures.SCADA_MEM_TYPE.REAL)
                 {
                     double valueRead = Convert.ToDouble(value);
-                    result = MEM_RWDouble(true, 0, MEMORY_TYPE.Osai_GD, Convert.ToInt32(memoryRequest[0]), ref valueRead);
+                    result = MEM_RWDouble(true, 0, memTypePlc, Convert.ToInt32(memoryRequest[0]), ref valueRead);
                 }
                 else
                 {
