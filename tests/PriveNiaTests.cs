@@ -161,6 +161,10 @@ namespace Tests
             // nobody opens the QR code: the activation keeps trying until cancelled
             Result waited = await client.TryActivationAsync(new CancellationTokenSource(TimeSpan.FromSeconds(2)).Token, null);
             Assert.False(waited.IsAuth);
+            // nor is the enrolment, asked before the activation
+            Task<Result> notYet = client.EnrollMachineAsync(new CancellationTokenSource(TimeSpan.FromSeconds(2)).Token, null);
+            Assert.Same(notYet, await Task.WhenAny(notYet, Task.Delay(TimeSpan.FromSeconds(15))));
+            Assert.False(notYet.Result.IsHmiEnrolled);
 
             var token = new CancellationTokenSource(TimeSpan.FromSeconds(60)).Token;
             Result auth = await client.TryActivationAsync(token, new OperatorOpensQrCode());

@@ -1052,7 +1052,7 @@ namespace PriveNia
                 {
                     Parallel.ForEach(obj.result, item =>
                     {
-                        userImg = null;
+                        Image itemImg = null;
                         try
                         {
                             if (item.Image_Url != "")
@@ -1061,7 +1061,7 @@ namespace PriveNia
                                 currImg.Wait();
                                 if (currImg.Result != null)
                                 {
-                                    userImg = currImg.Result;
+                                    itemImg = currImg.Result;
                                 }
                             }
 
@@ -1069,10 +1069,10 @@ namespace PriveNia
                         catch
                         {
                         }
-                        resFilt = answ.FindAll(X => X.Username == item.Username);
-                        if (resFilt.Count == 1)
+                        List<UserData> itemFilt = answ.FindAll(X => X.Username == item.Username);
+                        if (itemFilt.Count == 1)
                         {
-                            resFilt[0].UserImage = userImg;
+                            itemFilt[0].UserImage = itemImg;
                         }
                     });
                 }
@@ -1602,6 +1602,10 @@ namespace PriveNia
                         {
                             progress.Report(_currReq);
                         }
+                    }
+                    if (token.IsCancellationRequested)
+                    {
+                        processRequest = false;
                     }
 
                     Thread.Sleep(500);
