@@ -190,6 +190,7 @@ namespace PriveNia
                 {
                     MemoryStream memoryStream = new MemoryStream();
                     await response.CopyToAsync(memoryStream);
+                    memoryStream.Position = 0;
                     answ = Image.FromStream(memoryStream);
                 }
             }
