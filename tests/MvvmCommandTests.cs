@@ -55,7 +55,8 @@ namespace Tests
                 }
             };
             int changed = 0;
-            multiple.CanExecuteChanged += (s, e) => changed++;
+            // a bound control asks again as soon as it is told
+            multiple.CanExecuteChanged += (s, e) => { if (++changed < 10) multiple.CanExecute(null); };
 
             Assert.True(multiple.CanExecute(null));
             multiple.Execute(1);

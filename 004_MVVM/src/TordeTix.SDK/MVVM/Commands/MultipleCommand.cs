@@ -25,10 +25,12 @@ namespace TordeTix.SDK.MVVM.Commands
                     }
             }
 
-            if (tmp != _canExecute && CanExecuteChanged != null)
-                CanExecuteChanged(this, EventArgs.Empty);
+            bool changed = tmp != _canExecute;
 
             _canExecute = tmp;
+
+            if (changed && CanExecuteChanged != null)
+                CanExecuteChanged(this, EventArgs.Empty);
 
             return tmp;
         }
