@@ -10,7 +10,7 @@ namespace TordeTix.SDK.MVVM.Converters
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             if (typeof(double).IsAssignableFrom(targetType) && value != null)
-                return -(double)value;
+                return -System.Convert.ToDouble(value, culture);
 
             return value;
         }
