@@ -1252,19 +1252,19 @@ namespace DRATELOR.Osai
 
             try
             {
-                unsignedshortarray AxNumber;
+                unsignedshortarray AxOwner;
                 byte[] AxName;
-                unsignedshortarray AxProcess;
+                unsignedshortarray AxType;
                 unsignedshortarray CorrAxisInd;
                 UInt32 ErrorClass, ErrorNum;
 
-                ret = OpenNC.GetAxesInfo3(UInt16.MaxValue, ref Size, out AxNumber, out AxName, out AxProcess, out CorrAxisInd, out ErrorClass, out ErrorNum);
+                ret = OpenNC.GetAxesInfo3(UInt16.MaxValue, ref Size, out AxOwner, out AxName, out AxType, out CorrAxisInd, out ErrorClass, out ErrorNum);
 
                 for (int i = 0; i < Size; i++)
                 {
                     var temp = Convert.ToChar(AxName[i]);
                     char[] ignoredVals = { 'a', 'b', 'c', 'd', 'e', 'f', 'g', 'h', 'i', 'j', 'k', 'l', 'm', 'n', 'o', 'p', 'q', 'r', 's', 't', 'u', 'v', 'w', 'x', 'y', 'z', 'S', (char)0 };
-                    if (!ignoredVals.Contains(temp) && AxNumber[i] == process)
+                    if (!ignoredVals.Contains(temp) && AxOwner[i] == process)
                     {
                         axesData.Add(new AxisModel()
                         {
