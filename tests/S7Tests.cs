@@ -490,6 +490,10 @@ namespace Tests
             Assert.True(await plc);
             Ok(nc.PLC_WAckProdUpdate());                // nothing requested: nothing to ack
             Assert.Equal(new byte[4], Read(604, 0, 4));
+
+            plc = AnswerStrobe(604, 3066, 3065, 1);     // M156 response of process 2
+            Ok(nc.PLC_WM156Response(2, 1));
+            Assert.True(await plc);
         }
     }
 }

@@ -745,6 +745,10 @@ namespace Tests
             Assert.Equal(new[] { "3", "5" }, m154.Single(x => x.Process == 2).Parameters);
             Assert.Equal(NO_ERROR, nc.PLC_W154ManageAck(2));
             Assert.Equal(new object[] { false, false }, new[] { Get("DB258.DBX3043.1"), Get("DB258.DBX3042.1") });
+            // the M156 response of process 2 is strobed in the data block of the HMI
+            Func<int> m156Answers = PlcAcknowledges("DB258.DBX3066.1", "DB258.DBX3065.1");
+            Assert.Equal(NO_ERROR, nc.PLC_WM156Response(2, 1));
+            Assert.Equal(1, m156Answers());
         }
 
         [Fact]

@@ -55,10 +55,10 @@ namespace WeltaVik.Siemens
         internal static MEMORY_CELL M155_INPUT_ACK = new MEMORY_CELL(Nc.MEMORY_TYPE.Siemens_DB, TABLE, 3015, 1);
         internal static MEMORY_CELL M155_INPUT_STROBE = new MEMORY_CELL(Nc.MEMORY_TYPE.Siemens_DB, TABLE, 3016, 1);
 
-        internal static MEMORY_CELL M156_INPUT_NEEDED = new MEMORY_CELL(Nc.MEMORY_TYPE.Osai_MW, 4333, 1);
-        internal static MEMORY_CELL M156_INPUT_ACK = new MEMORY_CELL(Nc.MEMORY_TYPE.Osai_MW, 4335, 1);
-        internal static MEMORY_CELL M156_INPUT_STROBE = new MEMORY_CELL(Nc.MEMORY_TYPE.Osai_MW, 4337, 1);
-        internal static MEMORY_CELL M156_INPUT_ID_LIST = new MEMORY_CELL(Nc.MEMORY_TYPE.Osai_MW, 4339, 8);
+        internal static MEMORY_CELL M156_INPUT_NEEDED = new MEMORY_CELL(Nc.MEMORY_TYPE.Siemens_DB, TABLE, 3064, 1);
+        internal static MEMORY_CELL M156_INPUT_ACK = new MEMORY_CELL(Nc.MEMORY_TYPE.Siemens_DB, TABLE, 3065, 1);
+        internal static MEMORY_CELL M156_INPUT_STROBE = new MEMORY_CELL(Nc.MEMORY_TYPE.Siemens_DB, TABLE, 3066, 1);
+        internal static MEMORY_CELL M156_INPUT_ID_LIST = new MEMORY_CELL(Nc.MEMORY_TYPE.Siemens_DB, TABLE, 3067, 8);
 
         internal static MEMORY_CELL M154_ACK = new MEMORY_CELL(Nc.MEMORY_TYPE.Siemens_DB, TABLE, 3042, 1);
         internal static MEMORY_CELL M154_STROBE = new MEMORY_CELL(Nc.MEMORY_TYPE.Siemens_DB, TABLE, 3043, 1);

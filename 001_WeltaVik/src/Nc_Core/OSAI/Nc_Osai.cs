@@ -1197,7 +1197,7 @@ namespace DRATELOR.Osai
                 GETINTDATAC4array AxesPos;
                 UInt32 ErrorClass, ErrorNum;
 
-                ret = OpenNC.GetAxesPosition(process, 0, 4, ref Num, out AxesPos, out  ErrorClass, out ErrorNum);
+                ret = OpenNC.GetAxesPosition(process, 0, 5, ref Num, out AxesPos, out  ErrorClass, out ErrorNum);
                 if ((ErrorClass != 0) || (ErrorNum != 0) || ret == 0)
                     return GetNCError(ErrorClass, ErrorNum);
 
