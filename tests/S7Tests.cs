@@ -177,7 +177,7 @@ namespace Tests
             Task<bool> plc = AnswerStrobe(604, 2318, 2190, 1);
             Ok(nc.PLC_WRestoreMessage(10));
             Assert.True(await plc);
-            plc = AnswerStrobe(604, 2318, 2190, 2);
+            plc = AnswerStrobe(604, 2446, 2190, 2);
             Ok(nc.PLC_WRefreshMessage(3));
             Assert.True(await plc);
             Expect(INCORRECT_PARAMETERS_ERROR, nc.PLC_WRestoreMessage(1025));
